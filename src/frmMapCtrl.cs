@@ -773,15 +773,7 @@ namespace LandMgr
 
         private void clearSelectToolStripButton_Click(object sender, EventArgs e)
         {
-
-            // This button opens the property form for the map and shows it only when the form
-            // reports a layer.
-            frmPropertySetting frmPropertySet = new frmPropertySetting(axMapControl);
-            if (!frmPropertySet.LayerIsNull)
-            {
-                frmPropertySet.ShowDialog();
-            }
-
+            this.ClearSelection(axMapControl);
         }
 
         private void selectAllFeatToolStripButton_Click(object sender, EventArgs e)
@@ -943,6 +935,9 @@ namespace LandMgr
         #region 用于状态栏显示坐标等信息
         private void MapManager_Resize(object sender, EventArgs e)
         {
+            // Under Mono, reading Handle before the control is shown creates it and raises Load.
+            if (!this.IsHandleCreated)
+                return;
             // Redraws during the resize follow the screen display's own suppress flag, with the
             // control's window handle.
             axMapControl.SuppressResizeDrawing(this.axMapControl.ActiveView.ScreenDisplay.SuppressResize, (int)this.Handle);
@@ -1073,6 +1068,7 @@ namespace LandMgr
 
             //设置地图名称下的所有图层
             InitTownLocationTree(this.townLocationTreeView);
+            InitExtentIndexLocationTreeView(this.extentIndexLocationTreeView);
 
             this.hasSetLocationTabPageControls = true;
         }
@@ -1159,7 +1155,7 @@ namespace LandMgr
                 else if (pValue.Length == 4)
                 {
                     string rootCode = pValue.Substring(0, 2);
-                    if (pTreeView.Nodes.ContainsKey(pValue))
+                    if (pTreeView.Nodes.Find(pValue, true).Length > 0)
                     {
                         TreeNode pRootTreeNode = pTreeView.Nodes.Find(pValue, true)[0];
                         pRootTreeNode.Text = pText;
@@ -1204,7 +1200,7 @@ namespace LandMgr
                     }
                     else
                     {
-                        if (!pTreeView.Nodes.ContainsKey(rootCode2))
+                        if (pTreeView.Nodes.Find(rootCode2, true).Length == 0)
                         {
                             TreeNode pRootTreeNode = pTreeView.Nodes.Find(rootCode, true)[0];
                             TreeNode pRootTreeNode2 = new TreeNode();
@@ -1223,7 +1219,7 @@ namespace LandMgr
                 pFeature = pFeatureCursor.NextFeature();
             }
             //释放资源
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(pFeatureCursor);
+            ESRI.ArcGIS.ADF.ComReleaser.ReleaseCOMObject(pFeatureCursor);
 
         }
 
@@ -1265,10 +1261,11 @@ namespace LandMgr
                 TreeNode pTreeNode = new TreeNode();
                 pTreeNode.Text = pValue;
                 pTreeNode.Tag = pFeature;
+                pTreeView.Nodes.Add(pTreeNode);
                 pFeature = pFeatureCursor.NextFeature();
             }
             //释放资源
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(pFeatureCursor);
+            ESRI.ArcGIS.ADF.ComReleaser.ReleaseCOMObject(pFeatureCursor);
 
         }
 
@@ -1542,7 +1539,7 @@ namespace LandMgr
 
             }
             //释放资源
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(pFeatureCursor);
+            ESRI.ArcGIS.ADF.ComReleaser.ReleaseCOMObject(pFeatureCursor);
             return true;
         }
 
@@ -1618,6 +1615,7 @@ namespace LandMgr
             }
             else if (tabName == "图幅定位")
             {
+                ExtentIndexLocation();
             }
         }
 
@@ -2678,7 +2676,7 @@ namespace LandMgr
 
             }
             //释放资源
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(pFeatureCursor);
+            ESRI.ArcGIS.ADF.ComReleaser.ReleaseCOMObject(pFeatureCursor);
 
 
             pFrmSearchResult.Rows = pTableModel;
@@ -2893,7 +2891,7 @@ namespace LandMgr
             pWorkspaceEdit.StopEditing(true);
 
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(pFeatureCursor);
+            ESRI.ArcGIS.ADF.ComReleaser.ReleaseCOMObject(pFeatureCursor);
         }
         #endregion
         #region 添加图层
@@ -3784,6 +3782,7 @@ namespace LandMgr
             this.tempToolStripMenuItem.Name = "tempToolStripMenuItem";
             this.tempToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
             this.tempToolStripMenuItem.Text = "更新数据";
+            this.tempToolStripMenuItem.Click += new System.EventHandler(this.更新数据ToolStripMenuItem_Click);
             // 
             // PropertyToolStripMenuItem
             // 

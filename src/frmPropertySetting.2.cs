@@ -273,6 +273,12 @@ namespace LandMgr
                 layerMinScaleComboBox.Text = this.pLayer.MinimumScale == 0 ? "<无>" : "1:" + String.Format(this.pLayer.MinimumScale.ToString("#,#", CultureInfo.InvariantCulture));
                 layerMaxScaleComboBox.Text = this.pLayer.MaximumScale == 0 ? "<无>" : "1:" + String.Format(this.pLayer.MaximumScale.ToString("#,#", CultureInfo.InvariantCulture));
             }
+            //定义查询
+            IFeatureLayerDefinition pFeatureLayerDefinition = this.pLayer as IFeatureLayerDefinition;
+            if (pFeatureLayerDefinition != null)
+            {
+                layerQueryTextBox.Text = pFeatureLayerDefinition.DefinitionExpression;
+            }
         }
 
         private void layerTranspareNumericUpDown_ValueChanged(object sender, System.EventArgs e)

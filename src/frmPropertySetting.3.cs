@@ -785,7 +785,7 @@ namespace LandMgr
 			if (e.Index >= 0)
 			{
 				Font font = new Font("Tahoma", 10, FontStyle.Bold);
-				string text = (string)colorRampComboBox.Items[e.Index];
+				string text = (string)((ComboBox)sender).Items[e.Index];
 				StringFormat strFormat = new StringFormat();
 				strFormat.Alignment = StringAlignment.Far;
 				// The red background is used only when the state is exactly this flag combination.

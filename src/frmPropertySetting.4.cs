@@ -641,6 +641,20 @@ namespace LandMgr
 			}
 		}
 
+		//初始化图层树形下拉表，只列出指定类型的字段，每个结点带填充符号
+		private void InitLayerFieldTreeView(System.Windows.Forms.TreeView pTreeView, esriFieldType fieldType)
+		{
+			InitLayerFieldTreeView(pTreeView, 3);
+			IFields pFields = (pLayer as IFeatureLayer).FeatureClass.Fields;
+			for (int i = pTreeView.Nodes.Count - 1; i >= 0; i--)
+			{
+				if (pFields.get_Field(pFields.FindField(pTreeView.Nodes[i].Name)).Type != fieldType)
+				{
+					pTreeView.Nodes.RemoveAt(i);
+				}
+			}
+		}
+
 		//初始化点密度渲染器字段树
 		private void InitDotDensityRendererLayerFieldTreeView()
 		{

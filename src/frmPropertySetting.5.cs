@@ -234,7 +234,7 @@ namespace LandMgr
                 this.colorRampImageList.Images.Add(pfrmCreateColorRamp.Image);
                 this.pColorRamps.Add(pfrmCreateColorRamp.ColorRamp);
                 this.dotDensityRendererColorRampComboBox.Items.Add("");
-                this.dotDensityRendererColorRampComboBox.SelectedIndex = this.colorRampComboBox.Items.Count - 1;
+                this.dotDensityRendererColorRampComboBox.SelectedIndex = this.dotDensityRendererColorRampComboBox.Items.Count - 1;
             }
         }
 
@@ -796,7 +796,7 @@ namespace LandMgr
                 this.colorRampImageList.Images.Add(pfrmCreateColorRamp.Image);
                 this.pColorRamps.Add(pfrmCreateColorRamp.ColorRamp);
                 this.chartRendererColorRampComboBox.Items.Add("");
-                this.chartRendererColorRampComboBox.SelectedIndex = this.colorRampComboBox.Items.Count - 1;
+                this.chartRendererColorRampComboBox.SelectedIndex = this.chartRendererColorRampComboBox.Items.Count - 1;
             }
         }
 

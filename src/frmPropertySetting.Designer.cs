@@ -409,7 +409,7 @@ namespace  LandMgr
             this .SymbolTabPage.Padding  =   new  System.Windows.Forms.Padding( 3 );
             this .SymbolTabPage.Size  =   new  System.Drawing.Size( 627 ,  335 );
             this .SymbolTabPage.TabIndex  =   1 ;
-            this .SymbolTabPage.Text  =   " 符号 " ;
+            this .SymbolTabPage.Text  =   "符号" ;
             this .SymbolTabPage.UseVisualStyleBackColor  =   true ;
             this .SymbolTabPage.Click  +=   new  System.EventHandler( this .SymbolTabPage_Click);
             //  
@@ -1354,25 +1354,25 @@ namespace  LandMgr
             this .RenderTreeView.Location  =   new  System.Drawing.Point( 9 ,  7 );
             this .RenderTreeView.Name  =   " RenderTreeView " ;
             fNode1.Name  =   " simpleRendererNode " ;
-            fNode1.Text  =   " 单一符号 " ;
+            fNode1.Text  =   "单一符号" ;
             fNode1.ToolTipText  =   " 显示选中图层的时候采用单一符号 " ;
             fNode2.Name  =   " uniqueValueRendererNode " ;
-            fNode2.Text  =   " 唯一值符号 " ;
+            fNode2.Text  =   "唯一值符号" ;
             fNode2.ToolTipText  =   " 为选中图层的选择字段的每一个值指定一个符号 " ;
             fNode3.Name  =   " classBreaksRendererNode " ;
-            fNode3.Text  =   " 范围值符号 " ;
+            fNode3.Text  =   "范围值符号" ;
             fNode3.ToolTipText  =   " 根据范围分组 " ;
             fNode4.Name  =   " dotDensityRendererNode " ;
-            fNode4.Text  =   " 点密度专题图 " ;
+            fNode4.Text  =   "点密度专题图" ;
             fNode4.ToolTipText  =   " 点密度专题图 " ;
             fNode5.Name  =   " chartRenderer " ;
-            fNode5.Text  =   " 饼状专题图 " ;
+            fNode5.Text  =   "饼状专题图" ;
             fNode5.ToolTipText  =   " 饼状专题图 " ;
             fNode6.Name  =   " chartRenderer2 " ;
-            fNode6.Text  =   " 柱状专题图 " ;
+            fNode6.Text  =   "柱状专题图" ;
             fNode6.ToolTipText  =   " 柱状专题图 " ;
             fNode7.Name  =   " chartRenderer3 " ;
-            fNode7.Text  =   " 条状专题图 " ;
+            fNode7.Text  =   "条状专题图" ;
             fNode7.ToolTipText  =   " 条状专题图 " ;
             this .RenderTreeView.Nodes.AddRange( new  System.Windows.Forms.TreeNode[]  {
             fNode1,

@@ -212,6 +212,7 @@ namespace LandMgr
             this.axesColorButton.Size = new System.Drawing.Size(75, 23);
             this.axesColorButton.TabIndex = 2;
             this.axesColorButton.UseVisualStyleBackColor = true;
+            this.axesColorButton.ColorChanged += new RenderLib.ColorButton.ColorChangedEventHandler(this.axesColorButton_ColorChanged);
             // 
             // axesButton
             // 
@@ -695,6 +696,14 @@ namespace LandMgr
             lineSymbol.Width = Convert.ToDouble(this.axesNumericUpDown.Value);
             this.pChartSymbol.Axes = lineSymbol;
 
+            this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
+        }
+
+        private void axesColorButton_ColorChanged(object sender, ColorChangeEventArgs e)
+        {
+            ILineSymbol lineSymbol = this.pChartSymbol.Axes;
+            lineSymbol.Color = HelpFunction.ChangeVsColorToEsriColor(axesColorButton.Color);
+            this.pChartSymbol.Axes = lineSymbol;
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 

@@ -105,6 +105,7 @@ namespace LandMgr
             this.textSymbolFontItalicCheckBox.CheckedChanged -= new System.EventHandler(this.textSymbolFontItalicCheckBox_CheckedChanged);
             this.textSymbolFontUnderLineCheckBox.CheckedChanged -= new System.EventHandler(this.textSymbolFontUnderLineCheckBox_CheckedChanged);
             InitLayerFieldComboBox(this.pLayer, this.labelComboBox);
+            this.labelComboBox.Items.Add("<多字段标注>");
             // InitLayerFieldComboBox selects the first field. Clear that here so
             // InitLabelTabPageSetting decides the shown field or "<多字段标注>".
             labelComboBox.SelectedIndex = -1;
@@ -254,6 +255,7 @@ namespace LandMgr
         }
         private void GetLayerCurrentGeneralSetting()
         {
+            this.textBox1.Text = this.pLayer.Name;
             //透明度
             ILayerEffects pLayerEffects = this.pLayer as ILayerEffects;
             if (pLayerEffects.SupportsTransparency)

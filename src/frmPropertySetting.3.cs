@@ -772,7 +772,7 @@ namespace LandMgr
 				// selected.
 				colorRampImageList.Images.Add(pfrmCreateColorRamp.Image);
 				pColorRamps.Add(pfrmCreateColorRamp.ColorRamp);
-				colorRampComboBox.Items.Add("");
+				while (colorRampComboBox.Items.Count < pColorRamps.Count) colorRampComboBox.Items.Add("");
 				colorRampComboBox.SelectedIndex = colorRampComboBox.Items.Count - 1;
 			}
 		}

@@ -196,9 +196,8 @@ namespace LandMgr
 			}
 			IClassBreaksRenderer pClassBreaksRenderer = new ClassBreaksRendererClass();
 			pClassBreaksRenderer.Field = HelpFunction.GetFieldNameByAliasName(pLayer, breaksRendererFieldComboBox.Text);
-			// The count comes from the combo box while the loop runs over table rows. The two
-			// agree only when the table was filled from the current combo box selection.
-			pClassBreaksRenderer.BreakCount = (int)breaksCountComboBox.SelectedItem;
+			// The count is the number of table rows, which can be fewer than the combo box asks for.
+			pClassBreaksRenderer.BreakCount = classCount;
 			for (int i = 0; i < classCount; i++)
 			{
 				XPTable.Models.Cell cell0 = this.breaksRendererTable.TableModel.Rows[i].Cells[0];
@@ -484,7 +483,7 @@ namespace LandMgr
 				// the item shows only the image.
 				this.colorRampImageList.Images.Add(pFrmCreateColorRamp.Image);
 				this.pColorRamps.Add(pFrmCreateColorRamp.ColorRamp);
-				this.breaksRendererColorRampComboBox.Items.Add("");
+				while (this.breaksRendererColorRampComboBox.Items.Count < this.pColorRamps.Count) this.breaksRendererColorRampComboBox.Items.Add("");
 				this.breaksRendererColorRampComboBox.SelectedIndex = this.breaksRendererColorRampComboBox.Items.Count - 1;
 			}
 		}

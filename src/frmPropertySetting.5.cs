@@ -233,7 +233,7 @@ namespace LandMgr
                 // stay the same length.
                 this.colorRampImageList.Images.Add(pfrmCreateColorRamp.Image);
                 this.pColorRamps.Add(pfrmCreateColorRamp.ColorRamp);
-                this.dotDensityRendererColorRampComboBox.Items.Add("");
+                while (this.dotDensityRendererColorRampComboBox.Items.Count < this.pColorRamps.Count) this.dotDensityRendererColorRampComboBox.Items.Add("");
                 this.dotDensityRendererColorRampComboBox.SelectedIndex = this.dotDensityRendererColorRampComboBox.Items.Count - 1;
             }
         }
@@ -795,7 +795,7 @@ namespace LandMgr
             {
                 this.colorRampImageList.Images.Add(pfrmCreateColorRamp.Image);
                 this.pColorRamps.Add(pfrmCreateColorRamp.ColorRamp);
-                this.chartRendererColorRampComboBox.Items.Add("");
+                while (this.chartRendererColorRampComboBox.Items.Count < this.pColorRamps.Count) this.chartRendererColorRampComboBox.Items.Add("");
                 this.chartRendererColorRampComboBox.SelectedIndex = this.chartRendererColorRampComboBox.Items.Count - 1;
             }
         }

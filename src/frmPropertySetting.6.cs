@@ -461,7 +461,7 @@ namespace LandMgr
                 // refers to all three.
                 colorRampImageList.Images.Add(frm.Image);
                 pColorRamps.Add(frm.ColorRamp);
-                chartRendererBarColorRampComboBox.Items.Add("");
+                while (chartRendererBarColorRampComboBox.Items.Count < pColorRamps.Count) chartRendererBarColorRampComboBox.Items.Add("");
                 // Selecting the new last item fires SelectedIndexChanged, which recolours the rows
                 // with the new ramp.
                 chartRendererBarColorRampComboBox.SelectedIndex = chartRendererBarColorRampComboBox.Items.Count - 1;

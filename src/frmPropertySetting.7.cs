@@ -144,7 +144,7 @@ namespace LandMgr
                 this.pColorRamps.Add(dlg.ColorRamp);
                 // The combo item text is blank; the entry's index doubles as the index into
                 // pColorRamps and colorRampImageList, so all three must be added to together.
-                this.chartRendererStackedColorRampComboBox.Items.Add("");
+                while (this.chartRendererStackedColorRampComboBox.Items.Count < this.pColorRamps.Count) this.chartRendererStackedColorRampComboBox.Items.Add("");
                 this.chartRendererStackedColorRampComboBox.SelectedIndex = this.chartRendererStackedColorRampComboBox.Items.Count - 1;
             }
         }

@@ -35,10 +35,10 @@ namespace LandMgr.Tests
             string dir = Path.Combine(Path.GetTempPath(), "landmgr-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Write(Path.Combine(dir, "district.shp"),
-                F(Box(0, 0, 100, 100), "name", "广东", "code", "44", "towncode", "44", "area", 100.5, "pop", 30),
-                F(Box(0, 0, 10, 10), "name", "荔湾", "code", "440103", "towncode", "440103", "area", 10.25, "pop", 10),
-                F(Box(0, 0, 50, 50), "name", "广州", "code", "4401", "towncode", "4401", "area", 50.5, "pop", 20),
-                F(Box(50, 50, 100, 100), "name", "韶关", "code", "4402", "towncode", "4402", "area", 25.75, "pop", 10));
+                F(Box(0, 0, 100, 100), "name", "广东", "code", "44", "towncode", "44", "area", 100.5, "farm", 60.5, "pop", 30),
+                F(Box(0, 0, 10, 10), "name", "荔湾", "code", "440103", "towncode", "440103", "area", 10.25, "farm", 2.5, "pop", 10),
+                F(Box(0, 0, 50, 50), "name", "广州", "code", "4401", "towncode", "4401", "area", 50.5, "farm", 20.5, "pop", 20),
+                F(Box(50, 50, 100, 100), "name", "韶关", "code", "4402", "towncode", "4402", "area", 25.75, "farm", 12.25, "pop", 10));
             Write(Path.Combine(dir, "roads.shp"),
                 F(gf.CreateLineString(new[] { new Coordinate(10, 20), new Coordinate(40, 20) }), "name", "中山路"),
                 F(gf.CreateLineString(new[] { new Coordinate(60, 70), new Coordinate(90, 80) }), "name", "中山大道"),

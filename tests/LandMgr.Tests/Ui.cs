@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,6 +14,7 @@ namespace LandMgr.Tests
     static class Ui
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static readonly List<EventHandler> answers = new List<EventHandler>();
 
         static Ui()
         {
@@ -30,7 +33,14 @@ namespace LandMgr.Tests
                 {
                     try { body(); }
                     catch (Exception e) { error = e; }
-                    finally { done.Set(); }
+                    finally
+                    {
+                        // An answer or a form left by this test must not reach the next one.
+                        foreach (EventHandler idle in answers) Application.Idle -= idle;
+                        answers.Clear();
+                        foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>())) f.Dispose();
+                        done.Set();
+                    }
                 });
                 if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("the UI thread hangs");
             }
@@ -54,6 +64,7 @@ namespace LandMgr.Tests
                 }
             };
             Application.Idle += idle;
+            answers.Add(idle);
         }
 
         /// <summary>Answers the next file dialog by typing the file name and pressing Open.</summary>

@@ -366,16 +366,12 @@ namespace ESRI.ArcGIS.Carto
         }
     }
 
-    public class DotDensityRendererClass : IDotDensityRenderer, IRendererFields, IFeatureRenderer, ILegendInfo, IFeatureSymbolSource
+    /// <summary>The renderer fields and per-field legend shared by the dot density and chart renderers.</summary>
+    public abstract class FieldsRenderer : IRendererFields, IFeatureRenderer, ILegendInfo
     {
-        private readonly Legend legend = new Legend();
+        internal readonly Legend legend = new Legend();
         private readonly List<string> fields = new List<string>();
         private readonly List<string> aliases = new List<string>();
-
-        public IDotDensityFillSymbol DotDensitySymbol { get; set; }
-        public double DotValue { get; set; }
-        public bool MaintainSize { get; set; }
-        public string ColorScheme { get; set; }
 
         public int FieldCount { get { return fields.Count; } }
 
@@ -408,12 +404,15 @@ namespace ESRI.ArcGIS.Carto
             return legend.Get(Index);
         }
 
-        // One class per field, drawn with the dot symbol of that field.
-        private void BuildLegend()
+        /// <summary>The symbol array holding one symbol per field.</summary>
+        internal abstract ISymbolArray FieldSymbols { get; }
+
+        // One class per field, drawn with that field's symbol in the array.
+        internal virtual void BuildLegend()
         {
             legend.Begin();
             LegendGroup group = legend.Add("");
-            ISymbolArray array = DotDensitySymbol as ISymbolArray;
+            ISymbolArray array = FieldSymbols;
             for (int n = 0; n < fields.Count; n++)
             {
                 int i = n;
@@ -422,6 +421,16 @@ namespace ESRI.ArcGIS.Carto
                     s => { if (array != null && i < array.SymbolCount) Legend.ReplaceSymbol(array, i, s); }));
             }
         }
+    }
+
+    public class DotDensityRendererClass : FieldsRenderer, IDotDensityRenderer, IFeatureSymbolSource
+    {
+        public IDotDensityFillSymbol DotDensitySymbol { get; set; }
+        public double DotValue { get; set; }
+        public bool MaintainSize { get; set; }
+        public string ColorScheme { get; set; }
+
+        internal override ISymbolArray FieldSymbols { get { return DotDensitySymbol as ISymbolArray; } }
 
         ISymbol IFeatureSymbolSource.SymbolFor(IFeature feature)
         {
@@ -429,60 +438,18 @@ namespace ESRI.ArcGIS.Carto
         }
     }
 
-    public class ChartRendererClass : IChartRenderer, IRendererFields, IFeatureRenderer, ILegendInfo, IFeatureSymbolSource
+    public class ChartRendererClass : FieldsRenderer, IChartRenderer, IFeatureSymbolSource
     {
-        private readonly Legend legend = new Legend();
-        private readonly List<string> fields = new List<string>();
-        private readonly List<string> aliases = new List<string>();
-
         public IChartSymbol ChartSymbol { get; set; }
         public ISymbol BaseSymbol { get; set; }
         public bool UseOverposter { get; set; }
 
-        public int FieldCount { get { return fields.Count; } }
+        internal override ISymbolArray FieldSymbols { get { return ChartSymbol as ISymbolArray; } }
 
-        public string get_Field(int Index)
+        // The fields' classes, then the base symbol in a group of its own.
+        internal override void BuildLegend()
         {
-            return fields[Index];
-        }
-
-        public string get_FieldAlias(int Index)
-        {
-            return aliases[Index];
-        }
-
-        public void AddField(string Name, string Alias)
-        {
-            fields.Add(Name);
-            aliases.Add(Alias);
-        }
-
-        public void CreateLegend()
-        {
-            BuildLegend();
-        }
-
-        public int LegendGroupCount { get { BuildLegend(); return legend.Count; } }
-
-        public ILegendGroup get_LegendGroup(int Index)
-        {
-            BuildLegend();
-            return legend.Get(Index);
-        }
-
-        // One class per field with its chart part's symbol, then the base symbol in a group of its own.
-        private void BuildLegend()
-        {
-            legend.Begin();
-            LegendGroup group = legend.Add("");
-            ISymbolArray array = ChartSymbol as ISymbolArray;
-            for (int n = 0; n < fields.Count; n++)
-            {
-                int i = n;
-                group.Classes.Add(new LegendClass(aliases[i],
-                    () => array != null && i < array.SymbolCount ? array.get_Symbol(i) : null,
-                    s => { if (array != null && i < array.SymbolCount) Legend.ReplaceSymbol(array, i, s); }));
-            }
+            base.BuildLegend();
             if (BaseSymbol != null)
             {
                 legend.Add("").Classes.Add(new LegendClass("", () => BaseSymbol, s => BaseSymbol = s));

@@ -4,129 +4,14 @@ using ESRI.ArcGIS.esriSystem;
 
 namespace ESRI.ArcGIS.Display
 {
-    public class BarChartSymbolClass : IBarChartSymbol, IChartSymbol, I3DChartSymbol, ISymbolArray, IMarkerSymbol, ISymbol, ICopyable
-    {
-        private SymbolList bars = new SymbolList();
-
-        public double MaxValue { get; set; }
-        public bool Display3D { get; set; }
-        public double Thickness { get; set; } = 5;
-        public ILineSymbol Axes { get; set; } = new SimpleLineSymbolClass();
-        public bool ShowAxes { get; set; }
-        public double Spacing { get; set; } = 1;
-        public bool VerticalBars { get; set; } = true;
-        public double Width { get; set; } = 6;
-        public double Angle { get; set; }
-        public IColor Color { get; set; } = ColorMath.NewRgb(0, 0, 0);
-        public double Size { get; set; } = 30;
-        public esriRasterOpCode ROP2 { get; set; } = esriRasterOpCode.esriROPCopyPen;
-
-        public double get_Value(int Index)
-        {
-            return bars.Get(Index);
-        }
-
-        public void set_Value(int Index, double Value)
-        {
-            bars.Set(Index, Value);
-        }
-
-        public int SymbolCount
-        {
-            get { return bars.Symbols.Count; }
-        }
-
-        public void AddSymbol(ISymbol Symbol)
-        {
-            bars.Symbols.Add(Symbol);
-        }
-
-        public void ClearSymbols()
-        {
-            bars.Clear();
-        }
-
-        public ISymbol get_Symbol(int Index)
-        {
-            return bars.Symbols[Index];
-        }
-
-        object ICopyable.CopyObject()
-        {
-            BarChartSymbolClass copy = (BarChartSymbolClass)MemberwiseClone();
-            copy.bars = bars.Copy();
-            copy.Axes = Copier.Of(Axes);
-            copy.Color = Copier.Of(Color);
-            return copy;
-        }
-    }
-
-    public class PieChartSymbolClass : IPieChartSymbol, IChartSymbol, I3DChartSymbol, ISymbolArray, IMarkerSymbol, ISymbol, ICopyable
-    {
-        private SymbolList slices = new SymbolList();
-
-        public double MaxValue { get; set; }
-        public bool Display3D { get; set; }
-        public double Thickness { get; set; } = 5;
-        public bool Clockwise { get; set; } = true;
-        public ILineSymbol Outline { get; set; } = new SimpleLineSymbolClass();
-        public bool UseOutline { get; set; }
-        public double Angle { get; set; }
-        public IColor Color { get; set; } = ColorMath.NewRgb(0, 0, 0);
-        public double Size { get; set; } = 30;
-        public esriRasterOpCode ROP2 { get; set; } = esriRasterOpCode.esriROPCopyPen;
-
-        public double get_Value(int Index)
-        {
-            return slices.Get(Index);
-        }
-
-        public void set_Value(int Index, double Value)
-        {
-            slices.Set(Index, Value);
-        }
-
-        public int SymbolCount
-        {
-            get { return slices.Symbols.Count; }
-        }
-
-        public void AddSymbol(ISymbol Symbol)
-        {
-            slices.Symbols.Add(Symbol);
-        }
-
-        public void ClearSymbols()
-        {
-            slices.Clear();
-        }
-
-        public ISymbol get_Symbol(int Index)
-        {
-            return slices.Symbols[Index];
-        }
-
-        object ICopyable.CopyObject()
-        {
-            PieChartSymbolClass copy = (PieChartSymbolClass)MemberwiseClone();
-            copy.slices = slices.Copy();
-            copy.Outline = Copier.Of(Outline);
-            copy.Color = Copier.Of(Color);
-            return copy;
-        }
-    }
-
-    public class StackedChartSymbolClass : IStackedChartSymbol, IChartSymbol, I3DChartSymbol, ISymbolArray, IMarkerSymbol, ISymbol, ICopyable
+    /// <summary>What the three chart symbols share: the values and symbols per field, 3D, and the marker.</summary>
+    public abstract class ChartSymbolBase : IChartSymbol, I3DChartSymbol, ISymbolArray, IMarkerSymbol, ISymbol, ICopyable
     {
         private SymbolList parts = new SymbolList();
 
         public double MaxValue { get; set; }
         public bool Display3D { get; set; }
         public double Thickness { get; set; } = 5;
-        public ILineSymbol Outline { get; set; } = new SimpleLineSymbolClass();
-        public bool UseOutline { get; set; }
-        public bool VerticalBar { get; set; } = true;
-        public double Width { get; set; } = 6;
         public double Angle { get; set; }
         public IColor Color { get; set; } = ColorMath.NewRgb(0, 0, 0);
         public double Size { get; set; } = 30;
@@ -164,10 +49,59 @@ namespace ESRI.ArcGIS.Display
 
         object ICopyable.CopyObject()
         {
-            StackedChartSymbolClass copy = (StackedChartSymbolClass)MemberwiseClone();
+            return Copy();
+        }
+
+        internal virtual ChartSymbolBase Copy()
+        {
+            ChartSymbolBase copy = (ChartSymbolBase)MemberwiseClone();
             copy.parts = parts.Copy();
-            copy.Outline = Copier.Of(Outline);
             copy.Color = Copier.Of(Color);
+            return copy;
+        }
+    }
+
+    public class BarChartSymbolClass : ChartSymbolBase, IBarChartSymbol
+    {
+        public ILineSymbol Axes { get; set; } = new SimpleLineSymbolClass();
+        public bool ShowAxes { get; set; }
+        public double Spacing { get; set; } = 1;
+        public bool VerticalBars { get; set; } = true;
+        public double Width { get; set; } = 6;
+
+        internal override ChartSymbolBase Copy()
+        {
+            BarChartSymbolClass copy = (BarChartSymbolClass)base.Copy();
+            copy.Axes = Copier.Of(Axes);
+            return copy;
+        }
+    }
+
+    public class PieChartSymbolClass : ChartSymbolBase, IPieChartSymbol
+    {
+        public bool Clockwise { get; set; } = true;
+        public ILineSymbol Outline { get; set; } = new SimpleLineSymbolClass();
+        public bool UseOutline { get; set; }
+
+        internal override ChartSymbolBase Copy()
+        {
+            PieChartSymbolClass copy = (PieChartSymbolClass)base.Copy();
+            copy.Outline = Copier.Of(Outline);
+            return copy;
+        }
+    }
+
+    public class StackedChartSymbolClass : ChartSymbolBase, IStackedChartSymbol
+    {
+        public ILineSymbol Outline { get; set; } = new SimpleLineSymbolClass();
+        public bool UseOutline { get; set; }
+        public bool VerticalBar { get; set; } = true;
+        public double Width { get; set; } = 6;
+
+        internal override ChartSymbolBase Copy()
+        {
+            StackedChartSymbolClass copy = (StackedChartSymbolClass)base.Copy();
+            copy.Outline = Copier.Of(Outline);
             return copy;
         }
     }

@@ -141,11 +141,6 @@ namespace ESRI.ArcGIS.Geodatabase
             Changed = false;
         }
 
-        internal IFeature GetFeature(int oid)
-        {
-            return oid >= 0 && oid < Features.Count ? Features[oid] : null;
-        }
-
         public int FindField(string Name)
         {
             return FieldList.FindField(Name);

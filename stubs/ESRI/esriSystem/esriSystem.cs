@@ -28,13 +28,6 @@ namespace ESRI.ArcGIS.esriSystem
         {
             properties[Name] = Value;
         }
-
-        // Plumbing for workspace factories that read the connection properties.
-        internal object GetProperty(string Name)
-        {
-            object value;
-            return properties.TryGetValue(Name, out value) ? value : null;
-        }
     }
 
     public class ObjectCopyClass : IObjectCopy

@@ -16,6 +16,21 @@ namespace ESRI.ArcGIS.Controls
         void Drag(IPoint from, IPoint to);
     }
 
+    /// <summary>What every command and tool shares: the map control it was created on.</summary>
+    public abstract class MapCommand : ICommand
+    {
+        internal AxMapControl control;
+
+        public void OnCreate(object hook)
+        {
+            control = hook as AxMapControl;
+        }
+
+        public virtual void OnClick()
+        {
+        }
+    }
+
     internal static class MapActions
     {
         /// <summary>Scales the view by factor (0.5 = zoom in by two) about the given centre.</summary>
@@ -72,19 +87,8 @@ namespace ESRI.ArcGIS.Controls
         }
     }
 
-    public class ControlsMapZoomInToolClass : ICommand, ITool, IMapTool
+    public class ControlsMapZoomInToolClass : MapCommand, ITool, IMapTool
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
-        {
-        }
-
         void IMapTool.Click(IPoint point)
         {
             MapActions.Zoom(control, point.X, point.Y, 0.5);
@@ -96,19 +100,8 @@ namespace ESRI.ArcGIS.Controls
         }
     }
 
-    public class ControlsMapZoomOutToolClass : ICommand, ITool, IMapTool
+    public class ControlsMapZoomOutToolClass : MapCommand, ITool, IMapTool
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
-        {
-        }
-
         void IMapTool.Click(IPoint point)
         {
             MapActions.Zoom(control, point.X, point.Y, 2);
@@ -127,49 +120,24 @@ namespace ESRI.ArcGIS.Controls
         }
     }
 
-    public class ControlsMapZoomInFixedCommandClass : ICommand
+    public class ControlsMapZoomInFixedCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             MapActions.ZoomAboutCentre(control, 0.5);
         }
     }
 
-    public class ControlsMapZoomOutFixedCommandClass : ICommand
+    public class ControlsMapZoomOutFixedCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             MapActions.ZoomAboutCentre(control, 2);
         }
     }
 
-    public class ControlsMapPanToolClass : ICommand, ITool, IMapTool
+    public class ControlsMapPanToolClass : MapCommand, ITool, IMapTool
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
-        {
-        }
-
         void IMapTool.Click(IPoint point)
         {
         }
@@ -183,64 +151,32 @@ namespace ESRI.ArcGIS.Controls
         }
     }
 
-    public class ControlsMapFullExtentCommandClass : ICommand
+    public class ControlsMapFullExtentCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             control.Extent = control.FullExtent;
         }
     }
 
-    public class ControlsMapZoomToLastExtentBackCommandClass : ICommand
+    public class ControlsMapZoomToLastExtentBackCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             control.GoBack();
         }
     }
 
-    public class ControlsMapZoomToLastExtentForwardCommandClass : ICommand
+    public class ControlsMapZoomToLastExtentForwardCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             control.GoForward();
         }
     }
 
-    public class ControlsSelectFeaturesToolClass : ICommand, ITool, IMapTool
+    public class ControlsSelectFeaturesToolClass : MapCommand, ITool, IMapTool
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
-        {
-        }
-
         // A click selects what lies within three pixels of it.
         void IMapTool.Click(IPoint point)
         {
@@ -254,31 +190,17 @@ namespace ESRI.ArcGIS.Controls
         }
     }
 
-    public class ControlsSelectAllCommandClass : ICommand
+    public class ControlsSelectAllCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             MapActions.Select(control, null);
         }
     }
 
-    public class ControlsClearSelectionCommandClass : ICommand
+    public class ControlsClearSelectionCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             foreach (IFeatureLayer layer in control.FeatureLayers(false))
             {
@@ -292,16 +214,9 @@ namespace ESRI.ArcGIS.Controls
         }
     }
 
-    public class ControlsZoomToSelectedCommandClass : ICommand
+    public class ControlsZoomToSelectedCommandClass : MapCommand
     {
-        private AxMapControl control;
-
-        public void OnCreate(object hook)
-        {
-            control = hook as AxMapControl;
-        }
-
-        public void OnClick()
+        public override void OnClick()
         {
             IEnvelope extent = new EnvelopeClass();
             IEnumFeature features = control.ActiveView.Selection as IEnumFeature;

@@ -1451,6 +1451,7 @@ namespace LandMgr
                 MessageBox.Show("请输入所要查找的关键字！");
                 return;
             }
+            pTreeView.Nodes.Clear();
             string pDefinitionName = qDef.Name;
             foreach (QueryLayerDefinition qLayerDef in qDef.Defitions)
             {

@@ -75,6 +75,12 @@ namespace LandMgr.Tests
                 Ui.Call(ctrl, "roadLocationTreeView_DoubleClick", roads, EventArgs.Empty);
                 Assert.Equal(new double[] { 60, 70, 90, 80 }, Box(map.Extent));
                 Assert.Equal(new[] { 1 }, SelectedOids(map));
+                Ui.Get<TextBox>(ctrl, "roadLocationTextBox").Text = "解放";
+                Locate(ctrl, "roadLocationExpando");
+                Assert.Equal(new[] { "解放路" }, Texts(roads.Nodes));
+                Ui.Get<TextBox>(ctrl, "roadLocationTextBox").Text = "长安街";
+                Locate(ctrl, "roadLocationExpando");
+                Assert.Empty(roads.Nodes);
 
                 TreeView places = Ui.Get<TreeView>(ctrl, "pointLocationTreeView");
                 Ui.Get<TextBox>(ctrl, "pointLocationTextBox").Text = "纪念";

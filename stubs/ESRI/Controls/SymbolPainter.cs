@@ -42,7 +42,8 @@ namespace ESRI.ArcGIS.Controls
             ITextSymbol textSymbol = symbol as ITextSymbol;
             if (fillSymbol != null)
             {
-                fill = ToColor(fillSymbol.Color, alpha);
+                IDotDensityFillSymbol dotDensity = fillSymbol as IDotDensityFillSymbol;
+                fill = ToColor(dotDensity != null ? dotDensity.BackgroundColor : fillSymbol.Color, alpha);
                 if (fillSymbol.Outline != null)
                 {
                     line = ToColor(fillSymbol.Outline.Color, alpha);

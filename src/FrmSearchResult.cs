@@ -129,13 +129,19 @@ namespace LandMgr
 			if ( pFeature.Shape.GeometryType == esriGeometryType.esriGeometryPoint || pFeature.Shape.GeometryType == esriGeometryType.esriGeometryMultipoint )
 			{
 				IPoint pPoint = pFeature.ShapeCopy as IPoint;
+				// A multipoint is centred on the middle of its envelope.
+				if (pPoint == null)
+				{
+					pPoint = new PointClass();
+					pPoint.PutCoords((pFeature.Extent.XMin + pFeature.Extent.XMax) / 2, (pFeature.Extent.YMin + pFeature.Extent.YMax) / 2);
+				}
 				axMapControl.CenterAt(pPoint);
 			}
 			else
 			{
 				zoomedExtent = pFeature.Extent;
+				axMapControl.Extent = zoomedExtent;
 			}
-			axMapControl.Extent = zoomedExtent;
 
 			axMapControl.ActiveView.PartialRefresh(esriViewDrawPhase.esriViewGeoSelection, null, null);
 

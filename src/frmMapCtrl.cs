@@ -1570,6 +1570,12 @@ namespace LandMgr
             if (pFeature.Shape.GeometryType == esriGeometryType.esriGeometryMultipoint || pFeature.Shape.GeometryType == esriGeometryType.esriGeometryPoint)
             {
                 IPoint pPoint = pFeature.ShapeCopy as IPoint;
+                // A multipoint is centred on the middle of its envelope.
+                if (pPoint == null)
+                {
+                    pPoint = new PointClass();
+                    pPoint.PutCoords((pFeature.Extent.XMin + pFeature.Extent.XMax) / 2, (pFeature.Extent.YMin + pFeature.Extent.YMax) / 2);
+                }
                 axMapControl.CenterAt(pPoint); ;
 
             }
@@ -1577,8 +1583,8 @@ namespace LandMgr
             {
                 // For lines and polygons the view is set to the feature's own envelope.
                 pEnvlope = pFeature.Extent;
+                this.axMapControl.Extent = pEnvlope;
             }
-            this.axMapControl.Extent = pEnvlope;
             this.axMapControl.ActiveView.PartialRefresh(esriViewDrawPhase.esriViewGeoSelection, null, null);
         }
         private void LocatedButton_Click(object sender, EventArgs e)
@@ -2597,8 +2603,8 @@ namespace LandMgr
                     esriFieldType pType = pField.Type;
                     Column pColumn = null;
                     // Numeric and OID fields use number columns, dates use date columns and
-                    // strings use text columns. Blob, geometry, raster and XML fields are left out
-                    // of the table.
+                    // strings and GUIDs use text columns. Blob, geometry, raster and XML fields are
+                    // left out of the table.
                     if (pType == esriFieldType.esriFieldTypeDouble ||
                          pType == esriFieldType.esriFieldTypeInteger ||
                          pType == esriFieldType.esriFieldTypeSingle ||
@@ -2611,7 +2617,7 @@ namespace LandMgr
                     {
                         pColumn = new DateTimeColumn();
                     }
-                    else if (pType == esriFieldType.esriFieldTypeString)
+                    else if (pType == esriFieldType.esriFieldTypeString || pType == esriFieldType.esriFieldTypeGUID || pType == esriFieldType.esriFieldTypeGlobalID)
                     {
                         pColumn = new TextColumn();
                     }
@@ -2655,7 +2661,7 @@ namespace LandMgr
                     {
                         pCell.Data = pFeature.get_Value(i);
                     }
-                    else if (pType == esriFieldType.esriFieldTypeString)
+                    else if (pType == esriFieldType.esriFieldTypeString || pType == esriFieldType.esriFieldTypeGUID || pType == esriFieldType.esriFieldTypeGlobalID)
                     {
                         pCell.Text = pFeature.get_Value(i).ToString();
                     }

@@ -179,6 +179,41 @@ namespace LandMgr.Tests
                 {
                     result.Close();
                 }
+
+                // A GUID field is listed as text.
+                IFeatureClass district = ((IFeatureLayer)((ICompositeLayer)map.get_Layer(2)).get_Layer(0)).FeatureClass;
+                Ui.Call(district, "AddField", "gid", esriFieldType.esriFieldTypeGUID, typeof(string));
+                district.Search(new QueryFilter { WhereClause = "name = '广州'" }, false).NextFeature().set_Value(8, "{0A1B}");
+                Ui.Find<Button>(Ui.Get<TabPage>(ctrl, "searchTabPage"), b => b.Text == "查询").PerformClick();
+                foreach (Form f in Application.OpenForms) result = f as FrmSearchResult ?? result;
+                XPTable.Models.Table guids = Ui.Get<XPTable.Models.Table>(result, "searchResultTable");
+                Assert.Equal("gid", Ui.Get<List<XPTable.Models.Column>>(guids.ColumnModel.Columns, "Items")[7].Text);
+                Assert.Equal("{0A1B}", guids.TableModel.Rows[0].Cells[7].Text);
+            });
+        }
+
+        [Fact]
+        public void PointsAndMultipointsAreCentredOn()
+        {
+            Ui.Run(() =>
+            {
+                string mxd = TestMap.Create();
+                string dir = Path.GetDirectoryName(mxd);
+                NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(new[] { Row(new NetTopologySuite.Geometries.GeometryFactory().CreateMultiPointFromCoords(
+                    new[] { new NetTopologySuite.Geometries.Coordinate(20, 20), new NetTopologySuite.Geometries.Coordinate(40, 30) }), "name", "界桩") }, Path.Combine(dir, "stakes.shp"));
+                frmMapCtrl ctrl = Open(mxd);
+                AxMapControl map = Ui.Get<AxMapControl>(ctrl, "axMapControl");
+                map.AddShapeFile(dir, "stakes.shp");
+                IGeoFeatureLayer stakes = (IGeoFeatureLayer)map.get_Layer(0);
+                IFeature stake = stakes.FeatureClass.Search(null, false).NextFeature();
+                Ui.Call(ctrl, "ZoomToSelectedFeature", stakes, stake);
+                Assert.Equal(new double[] { -20, -25, 80, 75 }, Box(map.Extent));
+                Assert.Equal(new[] { 0 }, SelectedOids(map));
+
+                map.Extent = new EnvelopeClass(0, 0, 100, 100);
+                FrmSearchResult result = new FrmSearchResult { GeoLayer = stakes, MapControl = map };
+                Ui.Call(result, "ZoomToSelectedFeature", stakes, stake);
+                Assert.Equal(new double[] { -20, -25, 80, 75 }, Box(map.Extent));
             });
         }
 

@@ -1379,7 +1379,8 @@ namespace LandMgr
         //执行行政区划定位
         private void TownLocation()
         {
-            if (this.townLocationTreeView.SelectedNode != null)
+            // A placeholder node made for a code without a row of its own holds no feature.
+            if (this.townLocationTreeView.SelectedNode != null && this.townLocationTreeView.SelectedNode.Tag != null)
             {
                 IFeatureLayer pFeatureLayer = this.townLocationTreeView.Tag as IFeatureLayer;
                 ZoomToSelectedFeature(pFeatureLayer, townLocationTreeView.SelectedNode.Tag as IFeature);

@@ -334,7 +334,11 @@ namespace LandMgr.Tests
                 foreach (string code in codes.Split(',')) rows.Add(Row(TestMap.Box(0, 0, 1, 1), "name", names[code], "code", code));
                 NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(rows, Path.Combine(Path.GetDirectoryName(mxd), "district.shp"));
                 frmMapCtrl ctrl = Open(mxd);
-                Assert.Equal(shape, Shape(Ui.Get<TreeView>(ctrl, "townLocationTreeView").Nodes));
+                TreeView tree = Ui.Get<TreeView>(ctrl, "townLocationTreeView");
+                Assert.Equal(shape, Shape(tree.Nodes));
+                // A code without a row of its own holds no feature: locating it does nothing.
+                tree.SelectedNode = tree.Nodes[0];
+                Ui.Call(ctrl, "townLocationTreeView_DoubleClick", tree, EventArgs.Empty);
             });
         }
 

@@ -157,13 +157,16 @@ namespace LandMgr
 
         private string ReadRegistry(string sKey)
         {
-            // Opens the key with write access even though it is only read.
-            Microsoft.Win32.RegistryKey rKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(sKey, true);
+            // Opens the key read-only, as it is only read, and closes it after the read.
+            Microsoft.Win32.RegistryKey rKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(sKey);
             if (rKey == null)
             {
                 return null;
             }
-            return rKey.GetValue("InstallDir").ToString();
+            using (rKey)
+            {
+                return rKey.GetValue("InstallDir").ToString();
+            }
         }
 
         /// <summary>
@@ -235,6 +238,7 @@ namespace LandMgr
 
         private void SetPreViewPic(object pItem, int x, int y)
         {
+            Image oldImage = previewPictureBox.Image;
             SymbolToImage PicMgr = new SymbolToImage();
             if (pItem is ITextSymbol)
             {
@@ -255,6 +259,10 @@ namespace LandMgr
             {
                 Bitmap bitmap = PicMgr.SymbolToBitmap(pItem as ISymbol, 0, x, y);
                 previewPictureBox.Image = bitmap;
+            }
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
             }
 
 

@@ -638,6 +638,7 @@ namespace LandMgr
             }
             I3DChartSymbol chartSymbol = this.pChartSymbol as I3DChartSymbol;
             chartSymbol.Thickness = thicknessTrackBar.Value;
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -659,6 +660,7 @@ namespace LandMgr
                 chartSymbol.Display3D = true;
             }
              
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
 
         }
@@ -685,6 +687,7 @@ namespace LandMgr
                 axesColorButton.Enabled = true;
                 pChartSymbol.ShowAxes = true;
             }
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -696,6 +699,7 @@ namespace LandMgr
             lineSymbol.Width = Convert.ToDouble(this.axesNumericUpDown.Value);
             this.pChartSymbol.Axes = lineSymbol;
 
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -704,6 +708,7 @@ namespace LandMgr
             ILineSymbol lineSymbol = this.pChartSymbol.Axes;
             lineSymbol.Color = HelpFunction.ChangeVsColorToEsriColor(axesColorButton.Color);
             this.pChartSymbol.Axes = lineSymbol;
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -736,6 +741,7 @@ namespace LandMgr
                 }
                 this.pChartSymbol.Axes = pLineSymbol;
 
+                if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
                 this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
 
                 // The color button is refreshed from the symbol after the new line has been
@@ -749,12 +755,14 @@ namespace LandMgr
         private void widthNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             pChartSymbol.Width = Convert.ToDouble(widthNumericUpDown.Value);
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
         private void spacingNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             pChartSymbol.Spacing = Convert.ToDouble(spacingNumericUpDown.Value);
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
         #endregion
@@ -764,6 +772,7 @@ namespace LandMgr
         {
             IMarkerSymbol pMarkerSymbol = this.pChartSymbol as IMarkerSymbol;
             pMarkerSymbol.Size = Convert.ToDouble(sizeNumericUpDown.Value);
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
         #endregion
@@ -776,6 +785,7 @@ namespace LandMgr
         private void barRadioButton_CheckedChanged(object sender, EventArgs e)
         {
                 pChartSymbol.VerticalBars = !barRadioButton.Checked;
+                if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
                 this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
         #endregion

@@ -95,8 +95,13 @@ namespace LandMgr
             int nColorNumber = Convert.ToInt32(this.colorNumberumericUpDown.Value);
             // The bitmap is kept in a field so that the Image property can return the same picture
             // shown in the preview.
+            Bitmap oldBmp = this.bmp;
             this.bmp = CreateColorRamp(nWidth, nHeight, nStartHue, nStartSaturation, nStartValue, nEndHue, nEndSaturation, nEndValue, nColorNumber);
             this.colorRampPreViewPictureBox.Image = bmp;
+            if (oldBmp != null)
+            {
+                oldBmp.Dispose();
+            }
         }
 
         private void randomColorRampRadioButton_CheckedChanged(object sender, EventArgs e)
@@ -323,8 +328,11 @@ namespace LandMgr
                 // with.
                 pRgbColor.RGB = pHsvColor.RGB;
                 Color tempColor = Color.FromArgb(pRgbColor.Red, pRgbColor.Green, pRgbColor.Blue);
-                graphics.DrawLine(new Pen(tempColor, nChange), i * nChange, 0, i * nChange, height);
+                Pen pen = new Pen(tempColor, nChange);
+                graphics.DrawLine(pen, i * nChange, 0, i * nChange, height);
+                pen.Dispose();
             }
+            graphics.Dispose();
             return bmp;
         }
 
@@ -347,8 +355,11 @@ namespace LandMgr
                 IRgbColor pRgbColor = new RgbColorClass();
                 pRgbColor.RGB = pHsvColor.RGB;
                 Color tempColor = Color.FromArgb(pRgbColor.Red, pRgbColor.Green, pRgbColor.Blue);
-                graphics.DrawLine(new Pen(tempColor, nChange), i * nChange, 0, i * nChange, height);
+                Pen pen = new Pen(tempColor, nChange);
+                graphics.DrawLine(pen, i * nChange, 0, i * nChange, height);
+                pen.Dispose();
             }
+            graphics.Dispose();
             return bmp;
         }
 
@@ -370,8 +381,11 @@ namespace LandMgr
                 IRgbColor pRgbColor = new RgbColorClass();
                 pRgbColor.RGB = pHsvColor.RGB;
                 Color tempColor = Color.FromArgb(pRgbColor.Red, pRgbColor.Green, pRgbColor.Blue);
-                graphics.DrawLine(new Pen(tempColor, nChange), i * nChange, 0, i * nChange, height);
+                Pen pen = new Pen(tempColor, nChange);
+                graphics.DrawLine(pen, i * nChange, 0, i * nChange, height);
+                pen.Dispose();
             }
+            graphics.Dispose();
             return bmp;
         }
 

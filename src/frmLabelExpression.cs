@@ -109,9 +109,9 @@ namespace LandMgr
 
             if (fieldPrefix != "")
             {
-                // The prefix is wrapped in double quotes as written, so a quote typed into the
-                // prefix box ends up unescaped inside the expression.
-                strExpression = strExpression + "\"" + fieldPrefix + "\"&";
+                // The prefix is wrapped in double quotes, and a quote typed into the prefix box is
+                // doubled, as a VBScript string writes it.
+                strExpression = strExpression + "\"" + fieldPrefix.Replace("\"", "\"\"") + "\"&";
             }
             strExpression = strExpression + "[" + fieldName + "]&";
 

@@ -59,10 +59,13 @@ namespace LandMgr
             outlineColorButton.Color = HelpFunction.ChangeEsriColorToVsColor(pLineSymbol.Color);
             int iMax = Convert.ToInt32(outlineNumericUpDown.Maximum);
             // Widths above the spinner maximum of 10 are shown clamped, since a NumericUpDown
-            // rejects values outside its range.
+            // rejects values outside its range; its handler is off meanwhile, so the symbol keeps
+            // its width until the spinner is changed.
             if (pLineSymbol.Width > iMax)
             {
+                outlineNumericUpDown.ValueChanged -= new EventHandler(outlineNumericUpDown_ValueChanged);
                 outlineNumericUpDown.Value = outlineNumericUpDown.Maximum;
+                outlineNumericUpDown.ValueChanged += new EventHandler(outlineNumericUpDown_ValueChanged);
             }
             else
             {
@@ -72,7 +75,9 @@ namespace LandMgr
             int iWidthMax = Convert.ToInt32(widthNumericUpDown.Maximum);
             if (pChartSymbol.Width > iWidthMax)
             {
+                widthNumericUpDown.ValueChanged -= new EventHandler(widthNumericUpDown_ValueChanged);
                 widthNumericUpDown.Value = widthNumericUpDown.Maximum;
+                widthNumericUpDown.ValueChanged += new EventHandler(widthNumericUpDown_ValueChanged);
             }
             else
             {
@@ -84,10 +89,13 @@ namespace LandMgr
             columnRadioButton.Checked = pChartSymbol.VerticalBar;
             IMarkerSymbol pMarkerSymbol =pChartSymbol as IMarkerSymbol;
             int iSizeMax = Convert.ToInt32(sizeNumericUpDown.Maximum);
-            // The size spinner runs from 1 to 200; a size above 200 is shown as 200.
+            // The size spinner runs from 1 to 200; a size above 200 is shown as 200, and the
+            // symbol keeps its size until the spinner is changed.
             if (pMarkerSymbol.Size > iSizeMax)
             {
+                sizeNumericUpDown.ValueChanged -= new EventHandler(sizeNumericUpDown_ValueChanged);
                 sizeNumericUpDown.Value = sizeNumericUpDown.Maximum;
+                sizeNumericUpDown.ValueChanged += new EventHandler(sizeNumericUpDown_ValueChanged);
             }
             else
             {
@@ -123,6 +131,7 @@ namespace LandMgr
             }
             I3DChartSymbol p3DSymbol = pChartSymbol as I3DChartSymbol;
             p3DSymbol.Thickness = thicknessTrackBar.Value;
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -139,6 +148,7 @@ namespace LandMgr
                 thicknessTrackBar.Enabled = true;
                 p3DSymbol.Display3D = true;
             }
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -163,6 +173,7 @@ namespace LandMgr
                     outlineNumericUpDown.Value = dValue;
                 }
                 pChartSymbol.Outline = pSelectedLineSymbol;
+                if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
                 previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
                 // The colour button follows the newly chosen line, which raises ColorChanged and
                 // writes that same colour back.
@@ -178,6 +189,7 @@ namespace LandMgr
             // The outline is assigned back because the symbol may return a copy from Outline, so
             // editing it alone may not take effect.
             pChartSymbol.Outline = pLineSymbol;
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -186,6 +198,7 @@ namespace LandMgr
             ILineSymbol pLineSymbol = pChartSymbol.Outline;
             pLineSymbol.Color =HelpFunction.ChangeVsColorToEsriColor(outlineColorButton.Color);
             pChartSymbol.Outline = pLineSymbol;
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -205,6 +218,7 @@ namespace LandMgr
                 outlineColorButton.Enabled = true;
                 pChartSymbol.UseOutline = true;
             }
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
 
         }
@@ -212,6 +226,7 @@ namespace LandMgr
         private void widthNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             pChartSymbol.Width = Convert.ToDouble(widthNumericUpDown.Value);
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
 
         }
@@ -220,6 +235,7 @@ namespace LandMgr
         {
             IMarkerSymbol pMarkerSymbol = pChartSymbol as IMarkerSymbol;
             pMarkerSymbol.Size = Convert.ToDouble(sizeNumericUpDown.Value);
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -227,6 +243,7 @@ namespace LandMgr
         {
             // Checked on the bar button means horizontal, so VerticalBar is its inverse.
             pChartSymbol.VerticalBar = !barRadioButton.Checked;
+            if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
             previewPictureBox.Image = GetChartSymbolPreViewImg(pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 

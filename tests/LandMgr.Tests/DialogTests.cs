@@ -45,7 +45,7 @@ namespace LandMgr.Tests
         /// <summary>Does the change and tells whether the preview picture changed with it.</summary>
         static bool Redrawn(PictureBox preview, Action change)
         {
-            Image before = preview.Image;
+            Image before = new Bitmap(preview.Image); // a copy: the dialog disposes the picture it replaces
             change();
             return !Same(before, preview.Image);
         }

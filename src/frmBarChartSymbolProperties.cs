@@ -503,8 +503,9 @@ namespace LandMgr
         #region 窗体初始化
         /// <summary>
         /// Setting a NumericUpDown value here raises its ValueChanged handler. That handler writes
-        /// the value back into the symbol and redraws the preview. So a stored value above a
-        /// control's maximum is saved back in clamped form, e.g. a bar width of 15 becomes 12.
+        /// the value back into the symbol and redraws the preview. A stored value above a
+        /// control's maximum is shown clamped with the handler off, so the symbol keeps it, e.g. a
+        /// bar width of 15, until the spinner is changed.
         /// </summary>
         private void frmBarChartSymbolProperties_Load(object sender, EventArgs e)
         {
@@ -541,7 +542,9 @@ namespace LandMgr
             }
             else
             {
+                axesNumericUpDown.ValueChanged -= new EventHandler(axesNumericUpDown_ValueChanged);
                 axesNumericUpDown.Value = axesNumericUpDown.Maximum;
+                axesNumericUpDown.ValueChanged += new EventHandler(axesNumericUpDown_ValueChanged);
             }
             #endregion
 
@@ -555,7 +558,9 @@ namespace LandMgr
             }
             else
             {
+                widthNumericUpDown.ValueChanged -= new EventHandler(widthNumericUpDown_ValueChanged);
                 widthNumericUpDown.Value = widthNumericUpDown.Maximum;
+                widthNumericUpDown.ValueChanged += new EventHandler(widthNumericUpDown_ValueChanged);
             }
             #endregion
             #region spacing
@@ -566,7 +571,9 @@ namespace LandMgr
             }
             else
             {
+                spacingNumericUpDown.ValueChanged -= new EventHandler(spacingNumericUpDown_ValueChanged);
                 spacingNumericUpDown.Value = spacingNumericUpDown.Maximum;
+                spacingNumericUpDown.ValueChanged += new EventHandler(spacingNumericUpDown_ValueChanged);
             }
             #endregion
 
@@ -590,7 +597,9 @@ namespace LandMgr
             }
             else
             {
+                sizeNumericUpDown.ValueChanged -= new EventHandler(sizeNumericUpDown_ValueChanged);
                 sizeNumericUpDown.Value = sizeNumericUpDown.Maximum;
+                sizeNumericUpDown.ValueChanged += new EventHandler(sizeNumericUpDown_ValueChanged);
             }
             #endregion
         }

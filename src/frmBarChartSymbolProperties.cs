@@ -503,8 +503,9 @@ namespace LandMgr
         #region 窗体初始化
         /// <summary>
         /// Setting a NumericUpDown value here raises its ValueChanged handler. That handler writes
-        /// the value back into the symbol and redraws the preview. So a stored value above a
-        /// control's maximum is saved back in clamped form, e.g. a bar width of 15 becomes 12.
+        /// the value back into the symbol and redraws the preview. A stored value above a
+        /// control's maximum is shown clamped with the handler off, so the symbol keeps it, e.g. a
+        /// bar width of 15, until the spinner is changed.
         /// </summary>
         private void frmBarChartSymbolProperties_Load(object sender, EventArgs e)
         {
@@ -541,7 +542,9 @@ namespace LandMgr
             }
             else
             {
+                axesNumericUpDown.ValueChanged -= new EventHandler(axesNumericUpDown_ValueChanged);
                 axesNumericUpDown.Value = axesNumericUpDown.Maximum;
+                axesNumericUpDown.ValueChanged += new EventHandler(axesNumericUpDown_ValueChanged);
             }
             #endregion
 
@@ -555,7 +558,9 @@ namespace LandMgr
             }
             else
             {
+                widthNumericUpDown.ValueChanged -= new EventHandler(widthNumericUpDown_ValueChanged);
                 widthNumericUpDown.Value = widthNumericUpDown.Maximum;
+                widthNumericUpDown.ValueChanged += new EventHandler(widthNumericUpDown_ValueChanged);
             }
             #endregion
             #region spacing
@@ -566,7 +571,9 @@ namespace LandMgr
             }
             else
             {
+                spacingNumericUpDown.ValueChanged -= new EventHandler(spacingNumericUpDown_ValueChanged);
                 spacingNumericUpDown.Value = spacingNumericUpDown.Maximum;
+                spacingNumericUpDown.ValueChanged += new EventHandler(spacingNumericUpDown_ValueChanged);
             }
             #endregion
 
@@ -590,7 +597,9 @@ namespace LandMgr
             }
             else
             {
+                sizeNumericUpDown.ValueChanged -= new EventHandler(sizeNumericUpDown_ValueChanged);
                 sizeNumericUpDown.Value = sizeNumericUpDown.Maximum;
+                sizeNumericUpDown.ValueChanged += new EventHandler(sizeNumericUpDown_ValueChanged);
             }
             #endregion
         }
@@ -638,6 +647,7 @@ namespace LandMgr
             }
             I3DChartSymbol chartSymbol = this.pChartSymbol as I3DChartSymbol;
             chartSymbol.Thickness = thicknessTrackBar.Value;
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -659,6 +669,7 @@ namespace LandMgr
                 chartSymbol.Display3D = true;
             }
              
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
 
         }
@@ -685,6 +696,7 @@ namespace LandMgr
                 axesColorButton.Enabled = true;
                 pChartSymbol.ShowAxes = true;
             }
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -696,6 +708,7 @@ namespace LandMgr
             lineSymbol.Width = Convert.ToDouble(this.axesNumericUpDown.Value);
             this.pChartSymbol.Axes = lineSymbol;
 
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -704,6 +717,7 @@ namespace LandMgr
             ILineSymbol lineSymbol = this.pChartSymbol.Axes;
             lineSymbol.Color = HelpFunction.ChangeVsColorToEsriColor(axesColorButton.Color);
             this.pChartSymbol.Axes = lineSymbol;
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
@@ -736,6 +750,7 @@ namespace LandMgr
                 }
                 this.pChartSymbol.Axes = pLineSymbol;
 
+                if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
                 this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
 
                 // The color button is refreshed from the symbol after the new line has been
@@ -749,12 +764,14 @@ namespace LandMgr
         private void widthNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             pChartSymbol.Width = Convert.ToDouble(widthNumericUpDown.Value);
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
 
         private void spacingNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             pChartSymbol.Spacing = Convert.ToDouble(spacingNumericUpDown.Value);
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
         #endregion
@@ -764,6 +781,7 @@ namespace LandMgr
         {
             IMarkerSymbol pMarkerSymbol = this.pChartSymbol as IMarkerSymbol;
             pMarkerSymbol.Size = Convert.ToDouble(sizeNumericUpDown.Value);
+            if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
             this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
         #endregion
@@ -776,6 +794,7 @@ namespace LandMgr
         private void barRadioButton_CheckedChanged(object sender, EventArgs e)
         {
                 pChartSymbol.VerticalBars = !barRadioButton.Checked;
+                if (this.previewPictureBox.Image != null) this.previewPictureBox.Image.Dispose();
                 this.previewPictureBox.Image = GetChartSymbolPreViewImg(this.pChartSymbol as IChartSymbol, previewPictureBox.Width, previewPictureBox.Height);
         }
         #endregion

@@ -174,8 +174,9 @@ namespace LandMgr
 				// Unlike InitLayerFieldComboBox, this lists field names, not aliases.
 				pComboBox.Items.Add(pField.Name);
 			}
-			// This assumes the layer has at least one numeric field.
-			pComboBox.SelectedIndex = 0;
+			// A layer without a numeric field leaves the list empty and nothing selected.
+			if (pComboBox.Items.Count > 0)
+				pComboBox.SelectedIndex = 0;
 		}
 
 		/// <summary>

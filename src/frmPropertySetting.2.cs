@@ -323,7 +323,7 @@ namespace LandMgr
             }
             double dblScaleValue = 0;
             // Accepts input with or without the "1:" prefix and with or without commas. It is
-            // rewritten in the same "1:#,#" form, e.g. "25000" becomes "1:25,000". Unparsable text
+            // rewritten in the same "1:#,0" form, e.g. "25000" becomes "1:25,000". Unparsable text
             // shows an error and resets the box to its first item.
             if (strScaleValue.StartsWith("1:"))
             {
@@ -332,7 +332,7 @@ namespace LandMgr
             try
             {
                 dblScaleValue = Convert.ToDouble(strScaleValue.Replace(",", ""));
-                pComboBox.Text = "1:" + String.Format(dblScaleValue.ToString("#,#", CultureInfo.InvariantCulture));
+                pComboBox.Text = "1:" + String.Format(dblScaleValue.ToString("#,0", CultureInfo.InvariantCulture));
             }
             catch
             {
@@ -391,9 +391,9 @@ namespace LandMgr
                 }
                 else
                 {
-                    // The text is expected in the "1:#,#" form produced above. The first two
-                    // characters are dropped and the commas removed before parsing.
-                    this.pLayer.MaximumScale = Convert.ToDouble(this.layerMaxScaleComboBox.Text.Remove(0, 2).Replace(",", ""));
+                    // The text is a number, with or without the "1:" prefix produced above. The
+                    // prefix is dropped and the commas removed before parsing.
+                    this.pLayer.MaximumScale = Convert.ToDouble(this.layerMaxScaleComboBox.Text.Substring(this.layerMaxScaleComboBox.Text.IndexOf(':') + 1).Replace(",", ""));
                 }
 
                 if (this.layerMinScaleComboBox.Text == "<无>")
@@ -406,7 +406,7 @@ namespace LandMgr
                 }
                 else
                 {
-                    this.pLayer.MinimumScale = Convert.ToDouble(this.layerMinScaleComboBox.Text.Remove(0, 2).Replace(",", ""));
+                    this.pLayer.MinimumScale = Convert.ToDouble(this.layerMinScaleComboBox.Text.Substring(this.layerMinScaleComboBox.Text.IndexOf(':') + 1).Replace(",", ""));
                 }
             }
             axMapControl.ActiveView.PartialRefresh(esriViewDrawPhase.esriViewGeography, null, null);
@@ -444,10 +444,12 @@ namespace LandMgr
 
             this.labelStateCheckBox.Checked = pGeoFeatureLayer.DisplayAnnotation;
             String strLabelExpression = pLabelEngineLayerProperties.Expression;
-            // Counts the '[' characters in the label expression. Exactly one means a plain
-            // single-field expression such as "[NAME]". Zero or several are treated as a
-            // multi-field expression, and the raw text is kept in the button's Tag.
-            if (strLabelExpression.Length - strLabelExpression.Replace("[", "").Length != 1)
+            // Counts the '[' characters in the label expression. Exactly one, with the expression
+            // starting with '[' and ending with ']', means a plain single-field expression such as
+            // "[NAME]". Anything else is treated as a multi-field expression, and the raw text is
+            // kept in the button's Tag.
+            if (strLabelExpression.Length - strLabelExpression.Replace("[", "").Length != 1
+                || !strLabelExpression.StartsWith("[") || !strLabelExpression.EndsWith("]"))
             {
                 labelComboBox.Text = "<多字段标注>";
                 labelExpressionButton.Tag = strLabelExpression;
@@ -634,7 +636,12 @@ namespace LandMgr
         {
             // The preview text has two lines so both Latin and Chinese glyphs of the chosen font
             // are visible.
+            Image oldPreView = this.textSymbolPreViewPictureBox.Image;
             this.textSymbolPreViewPictureBox.Image = PreViewTextSymbol("AaBbXxYy\r\n预览文本", this.textSymbolFontBoldCheckBox.Checked, this.textSymbolFontItalicCheckBox.Checked, this.textSymbolFontUnderLineCheckBox.Checked, this.textSymbolFontComboBox.Text, Convert.ToInt32(this.textSymbolFontSizeComboBox.Text), this.textSymbolColorButton.Color, this.textSymbolPreViewPictureBox.Width, this.textSymbolPreViewPictureBox.Height, ref this.pTextSymbol);
+            if (oldPreView != null)
+            {
+                oldPreView.Dispose();
+            }
 
         }
 

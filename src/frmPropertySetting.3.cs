@@ -761,6 +761,7 @@ namespace LandMgr
 		{
             frmCreateColorRamp pfrmCreateColorRamp=new frmCreateColorRamp();
             pfrmCreateColorRamp.ShowDialog();
+            pfrmCreateColorRamp.Dispose();
 		}
 
 		private void createColorRampButton_Click(object sender, System.EventArgs e)
@@ -775,6 +776,7 @@ namespace LandMgr
 				while (colorRampComboBox.Items.Count < pColorRamps.Count) colorRampComboBox.Items.Add("");
 				colorRampComboBox.SelectedIndex = colorRampComboBox.Items.Count - 1;
 			}
+			pfrmCreateColorRamp.Dispose();
 		}
 
 		private void colorRampComboBox_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
@@ -792,16 +794,18 @@ namespace LandMgr
 				// Any other state is drawn on white.
 				if (e.State == (DrawItemState.NoAccelerator | DrawItemState.NoFocusRect))
 				{
-					e.Graphics.FillRectangle(new SolidBrush(System.Drawing.Color.Red), rect);
+					e.Graphics.FillRectangle(Brushes.Red, rect);
 					colorRampImageList.Draw(e.Graphics, rect.Left, rect.Top, e.Index);
 					e.DrawFocusRectangle();
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(System.Drawing.Color.White), rect);
+					e.Graphics.FillRectangle(Brushes.White, rect);
 					colorRampImageList.Draw(e.Graphics, rect.Left, rect.Top, e.Index);
 					e.DrawFocusRectangle();
 				}
+				font.Dispose();
+				strFormat.Dispose();
 			}
 		}
 		private void SymbolTabPage_Click(object sender, System.EventArgs e)

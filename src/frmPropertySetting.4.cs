@@ -312,6 +312,8 @@ namespace LandMgr
 				// A 12x12 circle centred in the image. With the 40x16 swatch used here it starts
 				// at (14,2).
 				g.FillEllipse(pBrush,width/2-6,height/2-6,12,12);
+				pBrush.Dispose();
+				g.Dispose();
 				return map;
 			}
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPolyline)// 线类型
@@ -320,6 +322,8 @@ namespace LandMgr
 				Graphics g = Graphics.FromImage(map);
 				System.Drawing.Pen pPen = new System.Drawing.Pen(pMsColor);
 				g.DrawLine(pPen,0,height/2,width,height/2);
+				pPen.Dispose();
+				g.Dispose();
 				return map;
 			}
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPolygon)// 多边形类型
@@ -333,6 +337,9 @@ namespace LandMgr
 				// The outline is drawn one pixel short of width and height because DrawRectangle
 				// covers the pixel at its right and bottom edge.
 				g.DrawRectangle(pPen,0,0,width-1,height-1);
+				pPen.Dispose();
+				pBrush.Dispose();
+				g.Dispose();
 				return map;
 			}
 			return null;
@@ -406,6 +413,7 @@ namespace LandMgr
 				System.Data.Odbc.OdbcDataAdapter dataAdapter = new System.Data.Odbc.OdbcDataAdapter(cmd,odbcConn);
 				System.Data.DataSet set = new System.Data.DataSet();
 				dataAdapter.Fill(set);
+				odbcConn.Close();
 				return set;
 			}
 			else if (pDataSet.Workspace.Type == esriWorkspaceType.esriLocalDatabaseWorkspace)
@@ -420,6 +428,7 @@ namespace LandMgr
 				OleDbDataAdapter dataAdapter = new OleDbDataAdapter(cmd, oleConn);
 				System.Data.DataSet set = new System.Data.DataSet();
 				dataAdapter.Fill(set);
+				oleConn.Close();
 				return set;
 			}
 			else if (pDataSet.Workspace.Type == esriWorkspaceType.esriRemoteDatabaseWorkspace)
@@ -455,6 +464,7 @@ namespace LandMgr
 				OleDbDataAdapter adapter = new OleDbDataAdapter(cmdText, pDbConn as OleDbConnection);
 				System.Data.DataSet set = new System.Data.DataSet();
 				adapter.Fill(set);
+				(pDbConn as OleDbConnection).Close();
 				return set;
 			}
 			else if (pDbConn is System.Data.Odbc.OdbcConnection)
@@ -462,6 +472,7 @@ namespace LandMgr
 				System.Data.Odbc.OdbcDataAdapter adapter = new System.Data.Odbc.OdbcDataAdapter(cmdText, pDbConn as System.Data.Odbc.OdbcConnection);
 				System.Data.DataSet set = new System.Data.DataSet();
 				adapter.Fill(set);
+				(pDbConn as System.Data.Odbc.OdbcConnection).Close();
 				return set;
 			}
 			else if (pDbConn is NsOracleDb.OracleDb)

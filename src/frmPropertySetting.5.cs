@@ -640,6 +640,11 @@ namespace LandMgr
             // With maxima 40 and 90, MaxValue is 90.
             for (int i = 0; i < MaxValue.Tables[0].Columns.Count; i++)
             {
+                // A field with no values (no features, or all null) has a null maximum and is skipped.
+                if (MaxValue.Tables[0].Rows[0][i] is DBNull)
+                {
+                    continue;
+                }
                 double CurMaxValue = Convert.ToDouble(MaxValue.Tables[0].Rows[0][i]);
                 if (MaxValueInLayer < CurMaxValue)
                 {
@@ -784,7 +789,7 @@ namespace LandMgr
                 chartRendererBackFillSymbolButton.Tag = pSymbolSelector.Symbol;
             }
             SymbolToImage pSymbolToImage = new SymbolToImage();
-            System.Drawing.Bitmap pImage = pSymbolToImage.SymbolToBitmap(chartRendererBackFillSymbolButton.Tag as ISymbol, 0, chartRendererBackFillSymbolButton.Width - 10, dotDensityRendererOutLineButton.Height - 10);
+            System.Drawing.Bitmap pImage = pSymbolToImage.SymbolToBitmap(chartRendererBackFillSymbolButton.Tag as ISymbol, 0, chartRendererBackFillSymbolButton.Width - 10, chartRendererBackFillSymbolButton.Height - 10);
             chartRendererBackFillSymbolButton.Image = pImage;
         }
 

@@ -318,6 +318,9 @@ namespace LandMgr
             double maxValue = 0;
             for (int i = 0; i < pDataSet.Tables[0].Columns.Count; i++)
             {
+                // A field with no values (no features, or all null) has a null maximum and is skipped.
+                if (pDataSet.Tables[0].Rows[0][i] is DBNull)
+                    continue;
                 double temp = Convert.ToDouble(pDataSet.Tables[0].Rows[0][i]);
                 if (maxValue < temp)
                     maxValue = temp;
@@ -740,6 +743,9 @@ namespace LandMgr
             double maxValue = 0;
             for (int i = 0; i < pDataSet.Tables[0].Columns.Count; i++)
             {
+                // A field with no values (no features, or all null) has a null maximum and is skipped.
+                if (pDataSet.Tables[0].Rows[0][i] is DBNull)
+                    continue;
                 double temp = Convert.ToDouble(pDataSet.Tables[0].Rows[0][i]);
                 if (maxValue < temp)
                     maxValue = temp;

@@ -131,7 +131,7 @@ namespace LandMgr
             RenderLib.SymbolToImage pSymToImage = new RenderLib.SymbolToImage();
             // The preview is redrawn even when the dialog is cancelled, so it always reflects the
             // current Tag symbol.
-            Bitmap pBitmap = pSymToImage.SymbolToBitmap(this.chartRendererStackedBackFillSymbolButton.Tag as ISymbol, 0, chartRendererStackedBackFillSymbolButton.Width - 10, dotDensityRendererOutLineButton.Height - 10);
+            Bitmap pBitmap = pSymToImage.SymbolToBitmap(this.chartRendererStackedBackFillSymbolButton.Tag as ISymbol, 0, chartRendererStackedBackFillSymbolButton.Width - 10, chartRendererStackedBackFillSymbolButton.Height - 10);
             chartRendererStackedBackFillSymbolButton.Image = pBitmap;
         }
 

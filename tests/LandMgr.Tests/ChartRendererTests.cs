@@ -13,9 +13,9 @@ namespace LandMgr.Tests
     {
         /// <summary>Opens the properties of 行政区 modal as the map window does, selects the renderer node
         /// on the symbol tab, runs the body on the shown dialog and returns the layer.</summary>
-        static IGeoFeatureLayer Open(int node, IFeatureRenderer renderer, System.Action<frmPropertySetting> body)
+        static IGeoFeatureLayer Open(int node, IFeatureRenderer renderer, System.Action<frmPropertySetting> body, string mxd = null)
         {
-            frmMapCtrl ctrl = MapWindowTests.Open(TestMap.Create());
+            frmMapCtrl ctrl = MapWindowTests.Open(mxd ?? TestMap.Create());
             AxMapControl map = Ui.Get<AxMapControl>(ctrl, "axMapControl");
             IGeoFeatureLayer layer = (IGeoFeatureLayer)((ICompositeLayer)map.Map.get_Layer(2)).get_Layer(0);
             if (renderer != null) layer.Renderer = renderer;
@@ -304,6 +304,29 @@ namespace LandMgr.Tests
                     C<Button>(dlg, "OKButton").PerformClick();
                 });
                 Assert.IsAssignableFrom<ISimpleRenderer>(layer.Renderer);
+            });
+        }
+
+        [Theory]
+        [InlineData(4, "chartRenderer")]
+        [InlineData(5, "chartRendererBar")]
+        [InlineData(6, "chartRendererStacked")]
+        public void AFieldWithoutValuesGivesAZeroChartMaximum(int node, string prefix)
+        {
+            Ui.Run(() =>
+            {
+                string mxd = TestMap.Create();
+                // district.shp again, with one feature whose only (double) field is null
+                using (var w = NetTopologySuite.IO.Esri.Shapefile.OpenWrite(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(mxd), "district.shp"),
+                    new NetTopologySuite.IO.Esri.Shapefiles.Writers.ShapefileWriterOptions(NetTopologySuite.IO.Esri.ShapeType.Polygon, new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDoubleField("area"))))
+                {
+                    w.Write(new NetTopologySuite.Features.Feature(TestMap.Box(0, 0, 1, 1), new NetTopologySuite.Features.AttributesTable { { "area", null } }));
+                }
+                Open(node, null, dlg =>
+                {
+                    Add(dlg, prefix, "area");
+                    Assert.Equal(0, ((IChartSymbol)C<Button>(dlg, prefix + "PropertiesButton").Tag).MaxValue);
+                }, mxd);
             });
         }
     }

@@ -112,6 +112,23 @@ namespace LandMgr.Tests
         }
 
         [Fact]
+        public void TypedScalesAreTakenWithoutPrefixOrEnterAndZeroAfterEnter()
+        {
+            Ui.Run(() =>
+            {
+                frmPropertySetting form = Open("行政区");
+                C<RadioButton>(form, "layerScaleDiffRadioButton").Checked = true;
+                C<ComboBox>(form, "layerMinScaleComboBox").Text = "25000";
+                ComboBox max = C<ComboBox>(form, "layerMaxScaleComboBox");
+                max.Text = "0";
+                Ui.Call(max, "OnKeyUp", new KeyEventArgs(Keys.Return));
+                OK(form);
+                Assert.Equal(25000, Layer("行政区").MinimumScale);
+                Assert.Equal(0, Layer("行政区").MaximumScale);
+            });
+        }
+
+        [Fact]
         public void SingleSymbolFromTheSymbolSelectorBecomesASimpleRenderer()
         {
             Ui.Run(() =>
@@ -246,6 +263,20 @@ namespace LandMgr.Tests
                 form = Open("行政区");
                 Assert.Equal("<多字段标注>", C<ComboBox>(form, "labelComboBox").Text);
                 form.Close();
+            });
+        }
+
+        [Fact]
+        public void AnExpressionWithOneFieldAndTextIsKeptAsAnExpression()
+        {
+            Ui.Run(() =>
+            {
+                MapWindow();
+                Labels(Layer("行政区")).Expression = "\"name：\"&[name]";
+                frmPropertySetting form = Open("行政区");
+                Assert.Equal("<多字段标注>", C<ComboBox>(form, "labelComboBox").Text);
+                OK(form);
+                Assert.Equal("\"name：\"&[name]", Labels(Layer("行政区")).Expression);
             });
         }
 

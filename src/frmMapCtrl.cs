@@ -189,8 +189,7 @@ namespace LandMgr
                 pPropertySet.SetProperty("Instance", strInstance);
                 pPropertySet.SetProperty("User", strUser);
                 pPropertySet.SetProperty("Password", strPassword);
-                // The property name is spelled "Vesion" here.
-                pPropertySet.SetProperty("Vesion", "SDE.DEFAULT");
+                pPropertySet.SetProperty("VERSION", "SDE.DEFAULT");
             }
 
             //Create the workspace using the property set and cast 

@@ -110,7 +110,7 @@ namespace LandMgr
         private QueryConfig queryConfig = null;
         private bool hasSetSearchTabPageControls = false;
         private ILayer pLayer;
-        private bool flag = true;
+        private bool keepFlashing = true;
         #endregion
 
         #region 构造函数
@@ -714,7 +714,7 @@ namespace LandMgr
             {
                 // Escape is consumed here and does not reach child controls. It only signals the
                 // flash loop to stop.
-                flag = false;
+                keepFlashing = false;
                 return true;
             }
             else
@@ -796,19 +796,19 @@ namespace LandMgr
             enumFeature.Reset();
 
             IFeature pFeature = enumFeature.Next();
-            // Flag is reset before each run so that an Escape pressed during an earlier run does
+            // keepFlashing is reset before each run so that an Escape pressed during an earlier run does
             // not stop this one.
-            flag = true;
+            keepFlashing = true;
 
 
             while (pFeature != null)
             {
 
                 // DoEvents lets keystrokes through between flashes. Escape reaches
-                // ProcessDialogKey, which clears flag and ends the loop.
+                // ProcessDialogKey, which clears keepFlashing and ends the loop.
                 System.Windows.Forms.Application.DoEvents();
 
-                if (!flag)
+                if (!keepFlashing)
                     return;
                 FlashFeature(this.axMapControl, pFeature, this.axMapControl.Map);
                 pFeature = enumFeature.Next();

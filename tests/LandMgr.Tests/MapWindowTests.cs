@@ -157,7 +157,7 @@ namespace LandMgr.Tests
                 Stopwatch watch = Stopwatch.StartNew();
                 Press(ctrl, "flashFeatToolStripButton");
                 Assert.InRange(watch.ElapsedMilliseconds, 1150, 2350);
-                Assert.False(Ui.Get<bool>(ctrl, "flag"));
+                Assert.False(Ui.Get<bool>(ctrl, "keepFlashing"));
             });
         }
 

@@ -37,7 +37,7 @@ namespace LandMgr
         private XPExplorerBar.Expando xYLocationExpando;
         private System.Windows.Forms.ToolStripButton clearSelectToolStripButton;
         private System.Windows.Forms.ToolStripButton selectFeatToolStripButton;
-        private System.Windows.Forms.ToolStripButton nextExtentToolStripButton2;
+        private System.Windows.Forms.ToolStripButton nextExtentToolStripButton;
         private System.Windows.Forms.ToolStripButton flashFeatToolStripButton;
         private System.Windows.Forms.ToolStripButton zoomToSelectToolStripButton;
         private System.Windows.Forms.ToolStripButton selectAllFeatToolStripButton;
@@ -760,7 +760,7 @@ namespace LandMgr
             this.PreviousExtent(axMapControl);
         }
 
-        private void nextExtentToolStripButton2_Click(object sender, EventArgs e)
+        private void nextExtentToolStripButton_Click(object sender, EventArgs e)
         {
             this.NextExtent(axMapControl);
         }
@@ -3184,7 +3184,7 @@ namespace LandMgr
             this.panToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.FullExtentToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.PreviousExtentToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.nextExtentToolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.nextExtentToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.selectFeatToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.clearSelectToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -3495,7 +3495,7 @@ namespace LandMgr
             this.panToolStripButton,
             this.FullExtentToolStripButton,
             this.PreviousExtentToolStripButton,
-            this.nextExtentToolStripButton2,
+            this.nextExtentToolStripButton,
             this.toolStripSeparator1,
             this.selectFeatToolStripButton,
             this.clearSelectToolStripButton,
@@ -3581,15 +3581,15 @@ namespace LandMgr
             this.PreviousExtentToolStripButton.Text = "前一视图";
             this.PreviousExtentToolStripButton.Click += new System.EventHandler(this.PreviousExtentToolStripButton_Click);
             // 
-            // nextExtentToolStripButton2
+            // nextExtentToolStripButton
             // 
-            this.nextExtentToolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.nextExtentToolStripButton2.Image = ((System.Drawing.Image)(Resource.nextExtent));
-            this.nextExtentToolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.nextExtentToolStripButton2.Name = "nextExtentToolStripButton2";
-            this.nextExtentToolStripButton2.Size = new System.Drawing.Size(23, 22);
-            this.nextExtentToolStripButton2.Text = "下一视图";
-            this.nextExtentToolStripButton2.Click += new System.EventHandler(this.nextExtentToolStripButton2_Click);
+            this.nextExtentToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.nextExtentToolStripButton.Image = ((System.Drawing.Image)(Resource.nextExtent));
+            this.nextExtentToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.nextExtentToolStripButton.Name = "nextExtentToolStripButton";
+            this.nextExtentToolStripButton.Size = new System.Drawing.Size(23, 22);
+            this.nextExtentToolStripButton.Text = "下一视图";
+            this.nextExtentToolStripButton.Click += new System.EventHandler(this.nextExtentToolStripButton_Click);
             // 
             // toolStripSeparator1
             // 

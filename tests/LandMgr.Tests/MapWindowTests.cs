@@ -126,7 +126,7 @@ namespace LandMgr.Tests
                 Assert.Equal(new[] { 0.0, 0, 100, 100 }, Box(map.Extent));
                 Press(ctrl, "PreviousExtentToolStripButton");
                 Assert.Equal(new[] { 20.0, 10, 60, 50 }, Box(map.Extent));
-                Press(ctrl, "nextExtentToolStripButton2");
+                Press(ctrl, "nextExtentToolStripButton");
                 Assert.Equal(new[] { 0.0, 0, 100, 100 }, Box(map.Extent));
             });
         }

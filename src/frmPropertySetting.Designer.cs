@@ -48,7 +48,7 @@ namespace  LandMgr
             this .dotDensityRendererFPCheckBox  =   new  System.Windows.Forms.CheckBox();
             this .dotDensityRendererDotGroupBox  =   new  System.Windows.Forms.GroupBox();
             this .dotDensityRendererMaxLabel  =   new  System.Windows.Forms.Label();
-            this .otDensityRendererMeanLabel  =   new  System.Windows.Forms.Label();
+            this .dotDensityRendererMeanLabel  =   new  System.Windows.Forms.Label();
             this .dotDensityRendererMinLabel  =   new  System.Windows.Forms.Label();
             this .label2  =   new  System.Windows.Forms.Label();
             this .dotDensityRendererSizeLabel  =   new  System.Windows.Forms.Label();
@@ -595,7 +595,7 @@ namespace  LandMgr
             // dotDensityRendererDotGroupBox
             //  
             this .dotDensityRendererDotGroupBox.Controls.Add( this .dotDensityRendererMaxLabel);
-            this .dotDensityRendererDotGroupBox.Controls.Add( this .otDensityRendererMeanLabel);
+            this .dotDensityRendererDotGroupBox.Controls.Add( this .dotDensityRendererMeanLabel);
             this .dotDensityRendererDotGroupBox.Controls.Add( this .dotDensityRendererMinLabel);
             this .dotDensityRendererDotGroupBox.Controls.Add( this .label2);
             this .dotDensityRendererDotGroupBox.Controls.Add( this .dotDensityRendererSizeLabel);
@@ -620,14 +620,14 @@ namespace  LandMgr
             this .dotDensityRendererMaxLabel.TabIndex  =   15 ;
             this .dotDensityRendererMaxLabel.Text  =   " 大 " ;
             //  
-            // otDensityRendererMeanLabel
+            // dotDensityRendererMeanLabel
             //  
-            this .otDensityRendererMeanLabel.AutoSize  =   true ;
-            this .otDensityRendererMeanLabel.Location  =   new  System.Drawing.Point( 156 ,  94 );
-            this .otDensityRendererMeanLabel.Name  =   " otDensityRendererMeanLabel " ;
-            this .otDensityRendererMeanLabel.Size  =   new  System.Drawing.Size( 29 ,  12 );
-            this .otDensityRendererMeanLabel.TabIndex  =   14 ;
-            this .otDensityRendererMeanLabel.Text  =   " 中等 " ;
+            this .dotDensityRendererMeanLabel.AutoSize  =   true ;
+            this .dotDensityRendererMeanLabel.Location  =   new  System.Drawing.Point( 156 ,  94 );
+            this .dotDensityRendererMeanLabel.Name  =   " dotDensityRendererMeanLabel " ;
+            this .dotDensityRendererMeanLabel.Size  =   new  System.Drawing.Size( 29 ,  12 );
+            this .dotDensityRendererMeanLabel.TabIndex  =   14 ;
+            this .dotDensityRendererMeanLabel.Text  =   " 中等 " ;
             //  
             // dotDensityRendererMinLabel
             //  

@@ -91,7 +91,7 @@ namespace LandMgr
 		private System.Windows.Forms.CheckBox dotDensityRendererMDCheckBox;
 		private System.Windows.Forms.CheckBox dotDensityRendererFPCheckBox;
 		private System.Windows.Forms.Label dotDensityRendererMaxLabel;
-		private System.Windows.Forms.Label otDensityRendererMeanLabel;
+		private System.Windows.Forms.Label dotDensityRendererMeanLabel;
 		private System.Windows.Forms.Label dotDensityRendererMinLabel;
 		private System.Windows.Forms.Button chartRendererBarSizeButton;
 		private System.Windows.Forms.Button chartRendererBarPropertiesButton;

@@ -185,7 +185,7 @@ namespace LandMgr
 			return pClassBreaksRenderer as IFeatureRenderer;
 		}
 		
-		private IFeatureRenderer GetBreaksRenderer2()
+		private IFeatureRenderer GetBreaksRendererFromTable()
 		{
 			// Builds the renderer from the rows as the user last saw and edited them, not by
 			// reclassifying the data again.

@@ -34,7 +34,7 @@ namespace LandMgr
 			}
 			else if(RenderTreeView.SelectedNode.Text=="范围值符号")
 			{
-				pRenderer=GetBreaksRenderer2();
+				pRenderer=GetBreaksRendererFromTable();
 			}
 			else if(RenderTreeView.SelectedNode.Text=="点密度专题图")
 			{

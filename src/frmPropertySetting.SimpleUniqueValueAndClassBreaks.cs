@@ -233,16 +233,16 @@ namespace LandMgr
 
 			#region 圆环
 			// Red
-			int baserringRed=60;
-			while(baserringRed <=360)
+			int baseRingRed=60;
+			while(baseRingRed <=360)
 			{ 
 				Bitmap bitmap;
 				IColorRamp colorRamp;
-				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 1, 147, 16, 0, 100, 100, baserringRed, 100, 100, 20);
+				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 1, 147, 16, 0, 100, 100, baseRingRed, 100, 100, 20);
 				colorRampImageList.Images.Add(bitmap);
 				pColorRamps.Add(colorRamp);
 				
-				baserringRed += 60;
+				baseRingRed += 60;
 			}
 
 			// Red-Axis
@@ -261,29 +261,29 @@ namespace LandMgr
 
 			#region 圆
 			// Red
+			int baseRoundRed=60;
+			while(baseRoundRed <=360)
+			{ 
+				Bitmap bitmap;
+				IColorRamp colorRamp;
+				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, 0, 100, 100, baseRoundRed, 100, 100, 20);
+				colorRampImageList.Images.Add(bitmap);
+				pColorRamps.Add(colorRamp);
+				
+				baseRoundRed += 60;
+			}
+
+			// Red-Axis
 			int baseAxisround=60;
 			while(baseAxisround <=360)
 			{ 
 				Bitmap bitmap;
 				IColorRamp colorRamp;
-				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, 0, 100, 100, baseAxisround, 100, 100, 20);
+				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, baseAxisround-60, 100, 100, baseAxisround, 100, 100, 20);
 				colorRampImageList.Images.Add(bitmap);
 				pColorRamps.Add(colorRamp);
 				
 				baseAxisround += 60;
-			}
-
-			// Red-Axis
-			int baseAxisround2=60;
-			while(baseAxisround2 <=360)
-			{ 
-				Bitmap bitmap;
-				IColorRamp colorRamp;
-				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, baseAxisround2-60, 100, 100, baseAxisround2, 100, 100, 20);
-				colorRampImageList.Images.Add(bitmap);
-				pColorRamps.Add(colorRamp);
-				
-				baseAxisround2 += 60;
 			}
 			#endregion
 

@@ -248,8 +248,8 @@ namespace LandMgr
 				// The swatch is drawn from the colour and the geometry type, and the symbol for
 				// the same colour goes in the Tag, so later rebuilding reads the symbol from the
 				// Tag rather than the image.
-				System.Drawing.Image esrimage = this.GetImgFromColor(ChangeEsriColorToVsColor(pColor), 40, 16);
-				cell1.Image = esrimage;
+				System.Drawing.Image pImg = this.GetImgFromColor(ChangeEsriColorToVsColor(pColor), 40, 16);
+				cell1.Image = pImg;
 				ISymbol pSymbol1 = this.GetDefaultSymbol(pColor);
 				cell1.Tag = pSymbol1;
 				XPTable.Models.Cell cell2 = new XPTable.Models.Cell();
@@ -278,25 +278,25 @@ namespace LandMgr
 			// null, which then ends up as a null row tag.
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPoint)// 点类型
 			{
-				ISimpleMarkerSymbol pSink = new SimpleMarkerSymbolClass();
-				pSink.Style = esriSimpleMarkerStyle.esriSMSCircle;
-				pSink.Size = 6;
-				pSink.Color = pcolor;
-				return pSink as ISymbol;
+				ISimpleMarkerSymbol pMarkerSymbol = new SimpleMarkerSymbolClass();
+				pMarkerSymbol.Style = esriSimpleMarkerStyle.esriSMSCircle;
+				pMarkerSymbol.Size = 6;
+				pMarkerSymbol.Color = pcolor;
+				return pMarkerSymbol as ISymbol;
 			}
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPolyline)// 线类型
 			{
-				ISimpleLineSymbol pSink = new SimpleLineSymbolClass();
-				pSink.Style = esriSimpleLineStyle.esriSLSSolid;
-				pSink.Color = pcolor;
-				return pSink as ISymbol;
+				ISimpleLineSymbol pLineSymbol = new SimpleLineSymbolClass();
+				pLineSymbol.Style = esriSimpleLineStyle.esriSLSSolid;
+				pLineSymbol.Color = pcolor;
+				return pLineSymbol as ISymbol;
 			}
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPolygon)// 多边形类型
 			{
-				ISimpleFillSymbol pSink = new SimpleFillSymbolClass();
-				pSink.Style = esriSimpleFillStyle.esriSFSSolid;
-				pSink.Color = pcolor;
-				return pSink as ISymbol;
+				ISimpleFillSymbol pFillSymbol = new SimpleFillSymbolClass();
+				pFillSymbol.Style = esriSimpleFillStyle.esriSFSSolid;
+				pFillSymbol.Color = pcolor;
+				return pFillSymbol as ISymbol;
 			}
 			return null;
 		}

@@ -52,7 +52,7 @@ namespace LandMgr
             // 2 is the dot size used when the text box does not parse as a number. The user is
             // warned and the build continues with this value.
             double Size=2;
-            IColor BakcgroundColor = ChangeVsColorToEsriColor(this.dotDensityRendererBackColorColorButton.Color);
+            IColor BackgroundColor = ChangeVsColorToEsriColor(this.dotDensityRendererBackColorColorButton.Color);
             try
             {
                 Size = Convert.ToDouble(this.dotDensityRendererSizeTextBox.Text);
@@ -64,7 +64,7 @@ namespace LandMgr
             }
             ILineSymbol pOutLineLineSymbol = this.dotDensityRendererOutLineButton.Tag as ILineSymbol;
 
-            pDotDensityFillSymbol.BackgroundColor = BakcgroundColor;
+            pDotDensityFillSymbol.BackgroundColor = BackgroundColor;
             pDotDensityFillSymbol.DotSize = Size;
             pDotDensityFillSymbol.FixedPlacement = this.dotDensityRendererFPCheckBox.Checked;
             pDotDensityFillSymbol.Outline = pOutLineLineSymbol;
@@ -199,8 +199,8 @@ namespace LandMgr
                 {
                     pFillSymbol.Color = pColor;
                 }
-                System.Drawing.Bitmap ColorRampImg = pSymbolToImage.SymbolToBitmap(pSymbol, 0, 40, 16);
-                pCell.Image = ColorRampImg;
+                System.Drawing.Bitmap pImage = pSymbolToImage.SymbolToBitmap(pSymbol, 0, 40, 16);
+                pCell.Image = pImage;
                 // When the ramp runs out of colours, the enumeration restarts from the first
                 // colour. With a 3-colour ramp and 5 rows, rows 4 and 5 reuse colours 1 and 2.
                 pColor = pEnumColors.Next();
@@ -312,9 +312,9 @@ namespace LandMgr
             TreeNode pTreeNode = new TreeNode();
             ISymbol pSymbol = this.dotDensityRendererTable.TableModel.Rows[focusedCellNumber].Cells[0].Tag as ISymbol;
             string symbolField = this.dotDensityRendererTable.TableModel.Rows[focusedCellNumber].Cells[1].Tag.ToString();
-            string symbolFieldName = this.dotDensityRendererTable.TableModel.Rows[focusedCellNumber].Cells[1].Text;
+            string symbolFieldAlias = this.dotDensityRendererTable.TableModel.Rows[focusedCellNumber].Cells[1].Text;
             pTreeNode.Name = symbolField;
-            pTreeNode.Text = symbolFieldName;
+            pTreeNode.Text = symbolFieldAlias;
             pTreeNode.Tag = pSymbol;
             this.dotDensityRendererTreeView.Nodes.Add(pTreeNode);
             this.dotDensityRendererTable.TableModel.Rows.RemoveAt(focusedCellNumber);
@@ -337,9 +337,9 @@ namespace LandMgr
                 TreeNode pTreeNode = new TreeNode();
                 ISymbol pSymbol = this.dotDensityRendererTable.TableModel.Rows[i].Cells[0].Tag as ISymbol;
                 string symbolField = this.dotDensityRendererTable.TableModel.Rows[i].Cells[1].Tag.ToString();
-                string symbolFieldName = this.dotDensityRendererTable.TableModel.Rows[i].Cells[1].Text;
+                string symbolFieldAlias = this.dotDensityRendererTable.TableModel.Rows[i].Cells[1].Text;
                 pTreeNode.Name = symbolField;
-                pTreeNode.Text = symbolFieldName;
+                pTreeNode.Text = symbolFieldAlias;
                 pTreeNode.Tag = pSymbol;
                 this.dotDensityRendererTreeView.Nodes.Add(pTreeNode);
             }
@@ -506,7 +506,7 @@ namespace LandMgr
             this.chartRenderOverlapCheckBox.Checked = pChartRenderer.UseOverposter;
             int symbolCount = pSymbolArray.SymbolCount;
             string symbolField = "";
-            string symbolFieldName = "";
+            string symbolFieldAlias = "";
             // The selection handler is detached while the rows are added, so the additions do not
             // trigger it, and it is attached again afterwards.
             chartRendererTable.SelectionChanged -= new XPTable.Events.SelectionEventHandler(chartRendererTable_SelectionChanged);
@@ -514,7 +514,7 @@ namespace LandMgr
             for (int i = 0; i < symbolCount; i++)
             {
                 symbolField = pRendererFields.get_Field(i);
-                symbolFieldName = pRendererFields.get_FieldAlias(i);
+                symbolFieldAlias = pRendererFields.get_FieldAlias(i);
                 ISymbol pSymbol = pSymbolArray.get_Symbol(i);
                 System.Drawing.Bitmap currentImg = pSymbolToImage.SymbolToBitmap(pSymbol, 0, 40, 16);
                 XPTable.Models.Cell cell0 = new XPTable.Models.Cell();
@@ -522,7 +522,7 @@ namespace LandMgr
                 cell0.Image = currentImg;
                 XPTable.Models.Cell cell1 = new XPTable.Models.Cell();
                 cell1.Tag = symbolField;
-                cell1.Text = symbolFieldName;
+                cell1.Text = symbolFieldAlias;
 
                 XPTable.Models.Row pRow = new XPTable.Models.Row(new XPTable.Models.Cell[] { cell0, cell1 });
                 this.chartRendererTable.TableModel.Rows.Add(pRow);
@@ -626,10 +626,10 @@ namespace LandMgr
             string sField = "";
             for (int i = 0; i < RowCount; i++)
             {
-                string ss = this.chartRendererTable.TableModel.Rows[i].Cells[1].Tag.ToString();
+                string fieldName = this.chartRendererTable.TableModel.Rows[i].Cells[1].Tag.ToString();
                 // Builds a comma-separated list with one max() per field; the trailing comma is
                 // trimmed below. For fields A and B this gives "max(A),max(B)".
-                sField = sField + "max(" + ss.ToString() + "),";
+                sField = sField + "max(" + fieldName + "),";
             }
             DataSet MaxValue = GetMaxValue(sField.TrimEnd(','));
 
@@ -747,9 +747,9 @@ namespace LandMgr
             TreeNode pTreeNode = new TreeNode();
             ISymbol pSymbol = this.chartRendererTable.TableModel.Rows[focusedCellNumber].Cells[0].Tag as ISymbol;
             string symbolField = this.chartRendererTable.TableModel.Rows[focusedCellNumber].Cells[1].Tag.ToString();
-            string symbolFieldName = this.chartRendererTable.TableModel.Rows[focusedCellNumber].Cells[1].Text;
+            string symbolFieldAlias = this.chartRendererTable.TableModel.Rows[focusedCellNumber].Cells[1].Text;
             pTreeNode.Name = symbolField;
-            pTreeNode.Text = symbolFieldName;
+            pTreeNode.Text = symbolFieldAlias;
             pTreeNode.Tag = pSymbol;
             this.chartRendererTreeView.Nodes.Add(pTreeNode);
             this.chartRendererTable.TableModel.Rows.RemoveAt(focusedCellNumber);
@@ -768,9 +768,9 @@ namespace LandMgr
                 TreeNode pTreeNode = new TreeNode();
                 ISymbol pSymbol = this.chartRendererTable.TableModel.Rows[i].Cells[0].Tag as ISymbol;
                 string symbolField = this.chartRendererTable.TableModel.Rows[i].Cells[1].Tag.ToString();
-                string symbolFieldName = this.chartRendererTable.TableModel.Rows[i].Cells[1].Text;
+                string symbolFieldAlias = this.chartRendererTable.TableModel.Rows[i].Cells[1].Text;
                 pTreeNode.Name = symbolField;
-                pTreeNode.Text = symbolFieldName;
+                pTreeNode.Text = symbolFieldAlias;
                 pTreeNode.Tag = pSymbol;
                 this.chartRendererTreeView.Nodes.Add(pTreeNode);
             }

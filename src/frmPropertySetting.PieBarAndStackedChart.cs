@@ -724,10 +724,10 @@ namespace LandMgr
                 return null;
             }
             //创建chartsymbol
-            IChartSymbol baChartSymbol = chartRendererStackedPropertiesButton.Tag as IChartSymbol;
-            if (baChartSymbol == null)
+            IChartSymbol pChartSymbol = chartRendererStackedPropertiesButton.Tag as IChartSymbol;
+            if (pChartSymbol == null)
             {
-                baChartSymbol = GetDefaultChartSymbol();
+                pChartSymbol = GetDefaultChartSymbol();
             }
             string fields = "";
             for (int i = 0; i < count; i++)
@@ -750,12 +750,12 @@ namespace LandMgr
                 if (maxValue < temp)
                     maxValue = temp;
             }
-            baChartSymbol.MaxValue = maxValue;
+            pChartSymbol.MaxValue = maxValue;
             //设置chartSymbol大小
-            IMarkerSymbol pMarkerSymbol = baChartSymbol as IMarkerSymbol;
+            IMarkerSymbol pMarkerSymbol = pChartSymbol as IMarkerSymbol;
             pMarkerSymbol.Size = 30;
 
-            ISymbolArray pSymbolArray = baChartSymbol as ISymbolArray;
+            ISymbolArray pSymbolArray = pChartSymbol as ISymbolArray;
             // The array is refilled so that it holds one symbol per row, in table order.
             pSymbolArray.ClearSymbols();
             for (int i = 0; i < count; i++)
@@ -763,9 +763,9 @@ namespace LandMgr
                 ISymbol symbol = chartRendererStackedTable.TableModel.Rows[i].Cells[0].Tag as ISymbol;
                 pSymbolArray.AddSymbol(symbol);
             }
-            chartRendererStackedPropertiesButton.Tag = baChartSymbol;
+            chartRendererStackedPropertiesButton.Tag = pChartSymbol;
             chartRendererStackedPropertiesButton.Enabled = true;
-            return baChartSymbol;
+            return pChartSymbol;
         }
         #endregion
     }

@@ -624,7 +624,7 @@ namespace LandMgr
 			int nCurrentFieldType = HelpFunction.GetFieldTypeByFieldAliasName(pLayer, fieldAliasName);
 			// 获取所有的属性值
 			DataSet ds = GetDataSet(fieldName);
-			object dbNull = null;
+			object fieldValue = null;
 
 			// The table can become slow with many rows, so the user must confirm above 500
 			// distinct values. The wait cursor is reset on both paths.
@@ -656,11 +656,11 @@ namespace LandMgr
 				{
 					// DBNull is shown and labelled as "<Null>", the same text used for null values
 					// read from an existing renderer.
-					dbNull = "<Null>";
+					fieldValue = "<Null>";
 				}
 				else
 				{
-					dbNull = dr[0];
+					fieldValue = dr[0];
 				}
 
 				Color pScrColor = ChangeEsriColorToVsColor(pColor);
@@ -675,7 +675,7 @@ namespace LandMgr
 				// 若为字符型
 				if (nCurrentFieldType == 0)
 				{
-					dataValueCell.Text = dbNull.ToString();
+					dataValueCell.Text = fieldValue.ToString();
 				}
 				// 若为数值型
 				else
@@ -686,11 +686,11 @@ namespace LandMgr
 					}
 					else
 					{
-						dataValueCell.Data = dbNull;
+						dataValueCell.Data = fieldValue;
 					}
 				}
 				XPTable.Models.Cell labelCell = new XPTable.Models.Cell();
-				labelCell.Text = dbNull.ToString();
+				labelCell.Text = fieldValue.ToString();
 
 				XPTable.Models.Cell countCell = new XPTable.Models.Cell();
 				countCell.Data = dr[1];

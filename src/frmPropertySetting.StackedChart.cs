@@ -77,11 +77,11 @@ namespace LandMgr
             TreeNode pNode = new TreeNode();
 
             ISymbol pSymbol = chartRendererStackedTable.TableModel.Rows[iRow].Cells[0].Tag as ISymbol;
-            string sTag = (chartRendererStackedTable.TableModel.Rows[iRow].Cells[1].Tag).ToString();
-            string sName = chartRendererStackedTable.TableModel.Rows[iRow].Cells[1].Text;
+            string sField = (chartRendererStackedTable.TableModel.Rows[iRow].Cells[1].Tag).ToString();
+            string sFieldAlias = chartRendererStackedTable.TableModel.Rows[iRow].Cells[1].Text;
 
-            pNode.Name = sTag;
-            pNode.Text = sName;
+            pNode.Name = sField;
+            pNode.Text = sFieldAlias;
             pNode.Tag = pSymbol;  
 
             // The node is appended at the end of the tree, not at its former position.
@@ -105,11 +105,11 @@ namespace LandMgr
                 TreeNode pNode = new TreeNode();
 
                 ISymbol pSymbol = chartRendererStackedTable.TableModel.Rows[i].Cells[0].Tag as ISymbol;
-                string sTag = (chartRendererStackedTable.TableModel.Rows[i].Cells[1].Tag).ToString();
-                string sName = chartRendererStackedTable.TableModel.Rows[i].Cells[1].Text;
+                string sField = (chartRendererStackedTable.TableModel.Rows[i].Cells[1].Tag).ToString();
+                string sFieldAlias = chartRendererStackedTable.TableModel.Rows[i].Cells[1].Text;
 
-                pNode.Name = sTag;
-                pNode.Text = sName;
+                pNode.Name = sField;
+                pNode.Text = sFieldAlias;
                 pNode.Tag = pSymbol;
                 chartRendererStackedTreeView.Nodes.Add(pNode);
             }

@@ -137,7 +137,7 @@ namespace LandMgr
 			// ClassBreaks holds one more value than there are classes: index 0 is the minimum and
 			// each later value closes a class. So an upper bound of 5 means 5 classes, e.g. breaks
 			// {0,10,20,30,40,50} give classes 0-10 through 40-50.
-			long usedClassCount = Convert.ToInt64(classBreaks.GetUpperBound(0).ToString());
+			long usedClassCount = classBreaks.GetUpperBound(0);
 			//创建类间渲染器
 			IClassBreaksRenderer pClassBreaksRenderer = new ClassBreaksRendererClass();
 			pClassBreaksRenderer.Field = fieldName;
@@ -625,7 +625,7 @@ namespace LandMgr
 						ISimpleMarkerSymbol pMarkerSymbol = new SimpleMarkerSymbolClass();
 						pMarkerSymbol.Style = esriSimpleMarkerStyle.esriSMSCircle;
 						pMarkerSymbol.Size = 2;
-						pMarkerSymbol.Color = pHsvColor as IColor;
+						pMarkerSymbol.Color = pHsvColor;
 						pSymbol = pMarkerSymbol as ISymbol;
 						break;
 					}
@@ -638,7 +638,7 @@ namespace LandMgr
 					{
 						ISimpleFillSymbol pFillSymbol = new SimpleFillSymbolClass();
 						pFillSymbol.Style = esriSimpleFillStyle.esriSFSSolid;
-						pFillSymbol.Color = pHsvColor as IColor;
+						pFillSymbol.Color = pHsvColor;
 						pSymbol = pFillSymbol as ISymbol;
 						break;
 					}

@@ -260,7 +260,7 @@ namespace LandMgr
             ILayerEffects pLayerEffects = this.pLayer as ILayerEffects;
             if (pLayerEffects.SupportsTransparency)
             {
-                layerTranspareNumericUpDown.Value = (decimal)(pLayerEffects.Transparency);
+                layerTranspareNumericUpDown.Value = pLayerEffects.Transparency;
             }
             //可见比例尺
             if (this.pLayer.MaximumScale == 0 && this.pLayer.MinimumScale == 0)

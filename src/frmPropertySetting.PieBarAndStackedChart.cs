@@ -255,7 +255,7 @@ namespace LandMgr
             }
             IGeoFeatureLayer pGeoFeatureLayer = pLayer as IGeoFeatureLayer;
 
-            IChartRenderer pChartRenderer = new ChartRenderer() as IChartRenderer;
+            IChartRenderer pChartRenderer = new ChartRenderer();
             IRendererFields pRendererFields = pChartRenderer as IRendererFields;
             string field = "";
             string fieldAlias = "";
@@ -687,7 +687,7 @@ namespace LandMgr
             }
             IGeoFeatureLayer pGeoFeatureLayer = pLayer as IGeoFeatureLayer;
 
-            IChartRenderer pChartRenderer = new ChartRenderer() as IChartRenderer;
+            IChartRenderer pChartRenderer = new ChartRenderer();
             IRendererFields pRendererFields = pChartRenderer as IRendererFields;
             string field = "";
             string fieldAlias = "";

@@ -106,8 +106,8 @@ namespace LandMgr
 			// Setting RGB on an IRgbColor splits the packed value into its channels. Alpha is not
 			// carried over, so the result is always opaque.
 			pRgbColor.RGB = pColor.RGB;
-			return Color.FromArgb((int)pRgbColor.Red
-				, (int)pRgbColor.Green, (int)pRgbColor.Blue);
+			return Color.FromArgb(pRgbColor.Red
+				, pRgbColor.Green, pRgbColor.Blue);
 		}
 
 		// 将颜色转为Esri Color 
@@ -123,10 +123,10 @@ namespace LandMgr
 			}
 			else
 			{
-				pRgbColor.Transparency = (byte)pColor.A;
-				pRgbColor.Red = (int)(pColor.R);
-				pRgbColor.Green = (int)(pColor.G);
-				pRgbColor.Blue = (int)(pColor.B);
+				pRgbColor.Transparency = pColor.A;
+				pRgbColor.Red = pColor.R;
+				pRgbColor.Green = pColor.G;
+				pRgbColor.Blue = pColor.B;
 			}
 			return pRgbColor;
 		}
@@ -348,7 +348,7 @@ namespace LandMgr
 			// The preview is 10 pixels smaller than the button in each direction so that it fits
 			// inside the button border.
 			Bitmap bitmap = imageConvert.SymbolToBitmap(pSymbol,0,symbolButton.Width - 10,symbolButton.Height - 10);
-			symbolButton.Image = (Image)bitmap;
+			symbolButton.Image = bitmap;
 		}
 
 		// 点击时显示符号选择器，当关闭时取得选择器中的符号，使用该符号覆盖掉缺省符号
@@ -366,7 +366,7 @@ namespace LandMgr
 				// 将新符号转为图像
 				SymbolToImage imageConvert = new SymbolToImage();
 				Bitmap bitmap = imageConvert.SymbolToBitmap(pSymbol,0,symbolButton.Width - 10,symbolButton.Height - 10);
-				symbolButton.Image = (Image)bitmap;
+				symbolButton.Image = bitmap;
 			}
 		}
 
@@ -525,7 +525,7 @@ namespace LandMgr
 				ISymbol pSymbol =  pUniqueRenderer.get_Symbol(strValue);
 
 				XPTable.Models.Cell symbolCell = new XPTable.Models.Cell();
-				symbolCell.Image = (Image)pSymToImg.SymbolToBitmap(pSymbol, 0, 40, 16);
+				symbolCell.Image = pSymToImg.SymbolToBitmap(pSymbol, 0, 40, 16);
 				symbolCell.Tag=pSymbol;
 
 				XPTable.Models.Cell dataValueCell = new XPTable.Models.Cell();

@@ -516,11 +516,9 @@ namespace LandMgr
             InstalledFontCollection pInstalledFontCollection = new InstalledFontCollection();
             FontFamily[] pFontFamilies = pInstalledFontCollection.Families;
 
-            int i = pFontFamilies.Length;
-            for (int I = 0; I < i; I++)
+            for (int I = 0; I < pFontFamilies.Length; I++)
             {
-                string fname = pFontFamilies[I].Name;
-                pComboBox.Items.Add(fname);
+                pComboBox.Items.Add(pFontFamilies[I].Name);
             }
 
             // The default font is 宋体 when it is installed, otherwise the first installed family.

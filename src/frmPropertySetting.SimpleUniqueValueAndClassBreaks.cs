@@ -34,7 +34,7 @@ namespace LandMgr
 			}
 			else if(RenderTreeView.SelectedNode.Text=="范围值符号")
 			{
-				pRenderer=GetBreaksRenderer2();
+				pRenderer=GetBreaksRendererFromTable();
 			}
 			else if(RenderTreeView.SelectedNode.Text=="点密度专题图")
 			{
@@ -106,8 +106,8 @@ namespace LandMgr
 			// Setting RGB on an IRgbColor splits the packed value into its channels. Alpha is not
 			// carried over, so the result is always opaque.
 			pRgbColor.RGB = pColor.RGB;
-			return Color.FromArgb((int)pRgbColor.Red
-				, (int)pRgbColor.Green, (int)pRgbColor.Blue);
+			return Color.FromArgb(pRgbColor.Red
+				, pRgbColor.Green, pRgbColor.Blue);
 		}
 
 		// 将颜色转为Esri Color 
@@ -123,10 +123,10 @@ namespace LandMgr
 			}
 			else
 			{
-				pRgbColor.Transparency = (byte)pColor.A;
-				pRgbColor.Red = (int)(pColor.R);
-				pRgbColor.Green = (int)(pColor.G);
-				pRgbColor.Blue = (int)(pColor.B);
+				pRgbColor.Transparency = pColor.A;
+				pRgbColor.Red = pColor.R;
+				pRgbColor.Green = pColor.G;
+				pRgbColor.Blue = pColor.B;
 			}
 			return pRgbColor;
 		}
@@ -233,16 +233,16 @@ namespace LandMgr
 
 			#region 圆环
 			// Red
-			int baserringRed=60;
-			while(baserringRed <=360)
+			int baseRingRed=60;
+			while(baseRingRed <=360)
 			{ 
 				Bitmap bitmap;
 				IColorRamp colorRamp;
-				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 1, 147, 16, 0, 100, 100, baserringRed, 100, 100, 20);
+				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 1, 147, 16, 0, 100, 100, baseRingRed, 100, 100, 20);
 				colorRampImageList.Images.Add(bitmap);
 				pColorRamps.Add(colorRamp);
 				
-				baserringRed += 60;
+				baseRingRed += 60;
 			}
 
 			// Red-Axis
@@ -261,29 +261,29 @@ namespace LandMgr
 
 			#region 圆
 			// Red
+			int baseRoundRed=60;
+			while(baseRoundRed <=360)
+			{ 
+				Bitmap bitmap;
+				IColorRamp colorRamp;
+				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, 0, 100, 100, baseRoundRed, 100, 100, 20);
+				colorRampImageList.Images.Add(bitmap);
+				pColorRamps.Add(colorRamp);
+				
+				baseRoundRed += 60;
+			}
+
+			// Red-Axis
 			int baseAxisround=60;
 			while(baseAxisround <=360)
 			{ 
 				Bitmap bitmap;
 				IColorRamp colorRamp;
-				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, 0, 100, 100, baseAxisround, 100, 100, 20);
+				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, baseAxisround-60, 100, 100, baseAxisround, 100, 100, 20);
 				colorRampImageList.Images.Add(bitmap);
 				pColorRamps.Add(colorRamp);
 				
 				baseAxisround += 60;
-			}
-
-			// Red-Axis
-			int baseAxisround2=60;
-			while(baseAxisround2 <=360)
-			{ 
-				Bitmap bitmap;
-				IColorRamp colorRamp;
-				frmCreateColorRamp.CreateColorRamp(out bitmap, out colorRamp, 2, 147, 16, baseAxisround2-60, 100, 100, baseAxisround2, 100, 100, 20);
-				colorRampImageList.Images.Add(bitmap);
-				pColorRamps.Add(colorRamp);
-				
-				baseAxisround2 += 60;
 			}
 			#endregion
 
@@ -348,7 +348,7 @@ namespace LandMgr
 			// The preview is 10 pixels smaller than the button in each direction so that it fits
 			// inside the button border.
 			Bitmap bitmap = imageConvert.SymbolToBitmap(pSymbol,0,symbolButton.Width - 10,symbolButton.Height - 10);
-			symbolButton.Image = (Image)bitmap;
+			symbolButton.Image = bitmap;
 		}
 
 		// 点击时显示符号选择器，当关闭时取得选择器中的符号，使用该符号覆盖掉缺省符号
@@ -366,7 +366,7 @@ namespace LandMgr
 				// 将新符号转为图像
 				SymbolToImage imageConvert = new SymbolToImage();
 				Bitmap bitmap = imageConvert.SymbolToBitmap(pSymbol,0,symbolButton.Width - 10,symbolButton.Height - 10);
-				symbolButton.Image = (Image)bitmap;
+				symbolButton.Image = bitmap;
 			}
 		}
 
@@ -525,7 +525,7 @@ namespace LandMgr
 				ISymbol pSymbol =  pUniqueRenderer.get_Symbol(strValue);
 
 				XPTable.Models.Cell symbolCell = new XPTable.Models.Cell();
-				symbolCell.Image = (Image)pSymToImg.SymbolToBitmap(pSymbol, 0, 40, 16);
+				symbolCell.Image = pSymToImg.SymbolToBitmap(pSymbol, 0, 40, 16);
 				symbolCell.Tag=pSymbol;
 
 				XPTable.Models.Cell dataValueCell = new XPTable.Models.Cell();
@@ -624,7 +624,7 @@ namespace LandMgr
 			int nCurrentFieldType = HelpFunction.GetFieldTypeByFieldAliasName(pLayer, fieldAliasName);
 			// 获取所有的属性值
 			DataSet ds = GetDataSet(fieldName);
-			object dbNull = null;
+			object fieldValue = null;
 
 			// The table can become slow with many rows, so the user must confirm above 500
 			// distinct values. The wait cursor is reset on both paths.
@@ -656,11 +656,11 @@ namespace LandMgr
 				{
 					// DBNull is shown and labelled as "<Null>", the same text used for null values
 					// read from an existing renderer.
-					dbNull = "<Null>";
+					fieldValue = "<Null>";
 				}
 				else
 				{
-					dbNull = dr[0];
+					fieldValue = dr[0];
 				}
 
 				Color pScrColor = ChangeEsriColorToVsColor(pColor);
@@ -675,7 +675,7 @@ namespace LandMgr
 				// 若为字符型
 				if (nCurrentFieldType == 0)
 				{
-					dataValueCell.Text = dbNull.ToString();
+					dataValueCell.Text = fieldValue.ToString();
 				}
 				// 若为数值型
 				else
@@ -686,11 +686,11 @@ namespace LandMgr
 					}
 					else
 					{
-						dataValueCell.Data = dbNull;
+						dataValueCell.Data = fieldValue;
 					}
 				}
 				XPTable.Models.Cell labelCell = new XPTable.Models.Cell();
-				labelCell.Text = dbNull.ToString();
+				labelCell.Text = fieldValue.ToString();
 
 				XPTable.Models.Cell countCell = new XPTable.Models.Cell();
 				countCell.Data = dr[1];

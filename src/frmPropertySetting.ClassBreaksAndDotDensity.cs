@@ -137,7 +137,7 @@ namespace LandMgr
 			// ClassBreaks holds one more value than there are classes: index 0 is the minimum and
 			// each later value closes a class. So an upper bound of 5 means 5 classes, e.g. breaks
 			// {0,10,20,30,40,50} give classes 0-10 through 40-50.
-			long usedClassCount = Convert.ToInt64(classBreaks.GetUpperBound(0).ToString());
+			long usedClassCount = classBreaks.GetUpperBound(0);
 			//创建类间渲染器
 			IClassBreaksRenderer pClassBreaksRenderer = new ClassBreaksRendererClass();
 			pClassBreaksRenderer.Field = fieldName;
@@ -185,7 +185,7 @@ namespace LandMgr
 			return pClassBreaksRenderer as IFeatureRenderer;
 		}
 		
-		private IFeatureRenderer GetBreaksRenderer2()
+		private IFeatureRenderer GetBreaksRendererFromTable()
 		{
 			// Builds the renderer from the rows as the user last saw and edited them, not by
 			// reclassifying the data again.
@@ -248,8 +248,8 @@ namespace LandMgr
 				// The swatch is drawn from the colour and the geometry type, and the symbol for
 				// the same colour goes in the Tag, so later rebuilding reads the symbol from the
 				// Tag rather than the image.
-				System.Drawing.Image esrimage = this.GetImgFromColor(ChangeEsriColorToVsColor(pColor), 40, 16);
-				cell1.Image = esrimage;
+				System.Drawing.Image pImg = this.GetImgFromColor(ChangeEsriColorToVsColor(pColor), 40, 16);
+				cell1.Image = pImg;
 				ISymbol pSymbol1 = this.GetDefaultSymbol(pColor);
 				cell1.Tag = pSymbol1;
 				XPTable.Models.Cell cell2 = new XPTable.Models.Cell();
@@ -278,25 +278,25 @@ namespace LandMgr
 			// null, which then ends up as a null row tag.
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPoint)// 点类型
 			{
-				ISimpleMarkerSymbol pSink = new SimpleMarkerSymbolClass();
-				pSink.Style = esriSimpleMarkerStyle.esriSMSCircle;
-				pSink.Size = 6;
-				pSink.Color = pcolor;
-				return pSink as ISymbol;
+				ISimpleMarkerSymbol pMarkerSymbol = new SimpleMarkerSymbolClass();
+				pMarkerSymbol.Style = esriSimpleMarkerStyle.esriSMSCircle;
+				pMarkerSymbol.Size = 6;
+				pMarkerSymbol.Color = pcolor;
+				return pMarkerSymbol as ISymbol;
 			}
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPolyline)// 线类型
 			{
-				ISimpleLineSymbol pSink = new SimpleLineSymbolClass();
-				pSink.Style = esriSimpleLineStyle.esriSLSSolid;
-				pSink.Color = pcolor;
-				return pSink as ISymbol;
+				ISimpleLineSymbol pLineSymbol = new SimpleLineSymbolClass();
+				pLineSymbol.Style = esriSimpleLineStyle.esriSLSSolid;
+				pLineSymbol.Color = pcolor;
+				return pLineSymbol as ISymbol;
 			}
 			if (pGeoFeatureLayer.FeatureClass.ShapeType == esriGeometryType.esriGeometryPolygon)// 多边形类型
 			{
-				ISimpleFillSymbol pSink = new SimpleFillSymbolClass();
-				pSink.Style = esriSimpleFillStyle.esriSFSSolid;
-				pSink.Color = pcolor;
-				return pSink as ISymbol;
+				ISimpleFillSymbol pFillSymbol = new SimpleFillSymbolClass();
+				pFillSymbol.Style = esriSimpleFillStyle.esriSFSSolid;
+				pFillSymbol.Color = pcolor;
+				return pFillSymbol as ISymbol;
 			}
 			return null;
 		}
@@ -625,7 +625,7 @@ namespace LandMgr
 						ISimpleMarkerSymbol pMarkerSymbol = new SimpleMarkerSymbolClass();
 						pMarkerSymbol.Style = esriSimpleMarkerStyle.esriSMSCircle;
 						pMarkerSymbol.Size = 2;
-						pMarkerSymbol.Color = pHsvColor as IColor;
+						pMarkerSymbol.Color = pHsvColor;
 						pSymbol = pMarkerSymbol as ISymbol;
 						break;
 					}
@@ -638,7 +638,7 @@ namespace LandMgr
 					{
 						ISimpleFillSymbol pFillSymbol = new SimpleFillSymbolClass();
 						pFillSymbol.Style = esriSimpleFillStyle.esriSFSSolid;
-						pFillSymbol.Color = pHsvColor as IColor;
+						pFillSymbol.Color = pHsvColor;
 						pSymbol = pFillSymbol as ISymbol;
 						break;
 					}

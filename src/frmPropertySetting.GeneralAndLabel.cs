@@ -260,7 +260,7 @@ namespace LandMgr
             ILayerEffects pLayerEffects = this.pLayer as ILayerEffects;
             if (pLayerEffects.SupportsTransparency)
             {
-                layerTranspareNumericUpDown.Value = (decimal)(pLayerEffects.Transparency);
+                layerTranspareNumericUpDown.Value = pLayerEffects.Transparency;
             }
             //可见比例尺
             if (this.pLayer.MaximumScale == 0 && this.pLayer.MinimumScale == 0)
@@ -516,11 +516,9 @@ namespace LandMgr
             InstalledFontCollection pInstalledFontCollection = new InstalledFontCollection();
             FontFamily[] pFontFamilies = pInstalledFontCollection.Families;
 
-            int i = pFontFamilies.Length;
-            for (int I = 0; I < i; I++)
+            for (int I = 0; I < pFontFamilies.Length; I++)
             {
-                string fname = pFontFamilies[I].Name;
-                pComboBox.Items.Add(fname);
+                pComboBox.Items.Add(pFontFamilies[I].Name);
             }
 
             // The default font is 宋体 when it is installed, otherwise the first installed family.

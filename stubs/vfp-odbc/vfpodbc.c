@@ -1,5 +1,5 @@
 /* A small replacement for the "Microsoft Visual FoxPro Driver" ODBC driver, written for
- * LandMgr's two statements (frmPropertySetting.4.cs) and Debian's unixODBC:
+ * LandMgr's two statements (frmPropertySetting.ClassBreaksAndDotDensity.cs) and Debian's unixODBC:
  *   SELECT f, count(*) FROM t GROUP BY f ORDER BY f   -- distinct values of f with their counts
  *   select max(a),max(b),... from t                   -- one row, the maximum of each numeric field
  * read from SourceDB/t.dbf (dBASE III, as shapefiles use). Any other statement is an ODBC error.

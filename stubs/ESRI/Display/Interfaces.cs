@@ -122,7 +122,7 @@ namespace ESRI.ArcGIS.Display
         esriSimpleMarkerStyle Style { get; set; }
     }
 
-    // Unlike ArcObjects, a simple fill symbol is also an ISymbol (frmPropertySetting.4.cs passes one as ISymbol).
+    // Unlike ArcObjects, a simple fill symbol is also an ISymbol (frmPropertySetting.ClassBreaksAndDotDensity.cs passes one as ISymbol).
     public interface ISimpleFillSymbol : IFillSymbol, ISymbol
     {
         esriSimpleFillStyle Style { get; set; }

@@ -44,7 +44,7 @@ namespace LandMgr
         private PictureBox endPictureBox;
         private RadioButton algorithmic2ColorRampRadioButton;
         private GroupBox colorGroupBox;
-        private NumericUpDown colorNumberumericUpDown;
+        private NumericUpDown colorNumberNumericUpDown;
         private Label label1;
         private GroupBox colorNumberGroupBox;
         private RadioButton algorithmic3ColorRampRadioButton;
@@ -92,7 +92,7 @@ namespace LandMgr
             int nEndHue = Convert.ToInt32(this.endHNumericUpDown.Value);
             int nEndSaturation = Convert.ToInt32(this.endSNumericUpDown.Value);
             int nEndValue = Convert.ToInt32(this.endVNumericUpDown.Value);
-            int nColorNumber = Convert.ToInt32(this.colorNumberumericUpDown.Value);
+            int nColorNumber = Convert.ToInt32(this.colorNumberNumericUpDown.Value);
             // The bitmap is kept in a field so that the Image property can return the same picture
             // shown in the preview.
             Bitmap oldBmp = this.bmp;
@@ -173,7 +173,7 @@ namespace LandMgr
                 pRandomColorRamp.EndHue = endHue;
                 pRandomColorRamp.MaxSaturation = Math.Max(startSaturation, endSaturation);
                 pRandomColorRamp.MaxValue = Math.Max(startValue, endValue);
-                // The size comes from colorNumberumericUpDown, whose designer minimum is 3, so the
+                // The size comes from colorNumberNumericUpDown, whose designer minimum is 3, so the
                 // dialog never asks for fewer than three colours.
                 pRandomColorRamp.Size = colorNumber;
                 bool bOK = true;
@@ -517,7 +517,7 @@ namespace LandMgr
             this.endPictureBox = new PictureBox();
             this.algorithmic2ColorRampRadioButton = new RadioButton();
             this.colorGroupBox = new GroupBox();
-            this.colorNumberumericUpDown = new NumericUpDown();
+            this.colorNumberNumericUpDown = new NumericUpDown();
             this.label1 = new Label();
             this.colorNumberGroupBox = new GroupBox();
             this.algorithmic3ColorRampRadioButton = new RadioButton();
@@ -539,7 +539,7 @@ namespace LandMgr
             ((ISupportInitialize)(this.startPictureBox)).BeginInit();
             ((ISupportInitialize)(this.endPictureBox)).BeginInit();
             this.colorGroupBox.SuspendLayout();
-            ((ISupportInitialize)(this.colorNumberumericUpDown)).BeginInit();
+            ((ISupportInitialize)(this.colorNumberNumericUpDown)).BeginInit();
             this.colorNumberGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -859,14 +859,14 @@ namespace LandMgr
             this.colorGroupBox.TabStop = false;
             this.colorGroupBox.Text = "颜色预览";
             // 
-            // colorNumberumericUpDown
+            // colorNumberNumericUpDown
             // 
-            this.colorNumberumericUpDown.Location = new Point(190, 20);
-            this.colorNumberumericUpDown.Minimum = new decimal(new int[] { 3, 0, 0, 0 });
-            this.colorNumberumericUpDown.Name = "colorNumberumericUpDown";
-            this.colorNumberumericUpDown.Size = new Size(74, 21);
-            this.colorNumberumericUpDown.TabIndex = 19;
-            this.colorNumberumericUpDown.Value = new decimal(new int[] { 3, 0, 0, 0 });
+            this.colorNumberNumericUpDown.Location = new Point(190, 20);
+            this.colorNumberNumericUpDown.Minimum = new decimal(new int[] { 3, 0, 0, 0 });
+            this.colorNumberNumericUpDown.Name = "colorNumberNumericUpDown";
+            this.colorNumberNumericUpDown.Size = new Size(74, 21);
+            this.colorNumberNumericUpDown.TabIndex = 19;
+            this.colorNumberNumericUpDown.Value = new decimal(new int[] { 3, 0, 0, 0 });
             // 
             // label1
             // 
@@ -879,7 +879,7 @@ namespace LandMgr
             // 
             // colorNumberGroupBox
             // 
-            this.colorNumberGroupBox.Controls.Add(this.colorNumberumericUpDown);
+            this.colorNumberGroupBox.Controls.Add(this.colorNumberNumericUpDown);
             this.colorNumberGroupBox.Controls.Add(this.label1);
             this.colorNumberGroupBox.Location = new Point(12, 89);
             this.colorNumberGroupBox.Name = "colorNumberGroupBox";
@@ -943,7 +943,7 @@ namespace LandMgr
             ((ISupportInitialize)(this.endPictureBox)).EndInit();
             this.colorGroupBox.ResumeLayout(false);
             this.colorGroupBox.PerformLayout();
-            ((ISupportInitialize)(this.colorNumberumericUpDown)).EndInit();
+            ((ISupportInitialize)(this.colorNumberNumericUpDown)).EndInit();
             this.colorNumberGroupBox.ResumeLayout(false);
             this.colorNumberGroupBox.PerformLayout();
             this.ResumeLayout(false);

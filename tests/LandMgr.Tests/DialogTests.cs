@@ -349,7 +349,7 @@ namespace LandMgr.Tests
                 {
                     Ui.Get<NumericUpDown>(f, "endHNumericUpDown").Value = 240;
                     Ui.Get<NumericUpDown>(f, "endSNumericUpDown").Value = 50;
-                    Ui.Get<NumericUpDown>(f, "colorNumberumericUpDown").Value = 5;
+                    Ui.Get<NumericUpDown>(f, "colorNumberNumericUpDown").Value = 5;
                     Ui.Get<Button>(f, "createButton").PerformClick();
                     random = Colors(f.ColorRamp);
                     Ui.Get<NumericUpDown>(f, "endSNumericUpDown").Value = 100;

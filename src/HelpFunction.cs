@@ -54,9 +54,9 @@ namespace LandMgr
 			{
 				// The Drawing alpha (0 to 255) is copied directly as the ESRI transparency byte.
 				pRgbColor.Transparency = pColor.A;
-				pRgbColor.Red = (int)pColor.R;
-				pRgbColor.Green =(int)pColor.G;
-				pRgbColor.Blue = (int)pColor.B;
+				pRgbColor.Red = pColor.R;
+				pRgbColor.Green =pColor.G;
+				pRgbColor.Blue = pColor.B;
 			}
 			return pRgbColor;
 		}

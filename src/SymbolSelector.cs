@@ -421,26 +421,22 @@ namespace LandMgr
         {
             if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassFillSymbols)
             {
-                ILineSymbol pLineSymbol = (pStyleGalleryItem.Item as IFillSymbol).Outline as ILineSymbol;
+                ILineSymbol pLineSymbol = (pStyleGalleryItem.Item as IFillSymbol).Outline;
                 pLineSymbol.Width = Convert.ToDouble(sizeNumericUpDown.Value);
-                IRgbColor pColor = ChangeColorToEsriColor(outLineColorButton.Color) as IRgbColor;
-                pLineSymbol.Color = pColor;
+                pLineSymbol.Color = ChangeColorToEsriColor(outLineColorButton.Color);
                 (pStyleGalleryItem.Item as IFillSymbol).Outline = pLineSymbol;
-                IRgbColor prgbColor = ChangeColorToEsriColor(colorButton.Color) as IRgbColor;
-                (pStyleGalleryItem.Item as IFillSymbol).Color = prgbColor;
+                (pStyleGalleryItem.Item as IFillSymbol).Color = ChangeColorToEsriColor(colorButton.Color);
             }
             else if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassLineSymbols)
             {
                 ILineSymbol pLineSymbol = pStyleGalleryItem.Item as ILineSymbol;
-                IRgbColor pColor = ChangeColorToEsriColor(colorButton.Color) as IRgbColor;
-                pLineSymbol.Color = pColor;
+                pLineSymbol.Color = ChangeColorToEsriColor(colorButton.Color);
                 pLineSymbol.Width = Convert.ToDouble(sizeNumericUpDown.Value);
             }
             else if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassMarkerSymbols)
             {
                 IMarkerSymbol pMarkerSymbol = pStyleGalleryItem.Item as IMarkerSymbol;
-                IRgbColor pColor = ChangeColorToEsriColor(colorButton.Color) as IRgbColor;
-                pMarkerSymbol.Color = pColor;
+                pMarkerSymbol.Color = ChangeColorToEsriColor(colorButton.Color);
                 pMarkerSymbol.Angle = Convert.ToDouble(angleNumericUpDown.Value);
                 pMarkerSymbol.Size = Convert.ToDouble(sizeNumericUpDown.Value);
             }
@@ -450,7 +446,7 @@ namespace LandMgr
 
         private IRgbColor ChangeColorToEsriColor(System.Drawing.Color pColor)
         {
-            IRgbColor rgbColor = new RgbColorClass() as IRgbColor;
+            IRgbColor rgbColor = new RgbColorClass();
 
             // Color.Empty stands for "no colour" and becomes a null ESRI colour. Other colours
             // keep their alpha as Transparency.
@@ -461,9 +457,9 @@ namespace LandMgr
             else
             {
                 rgbColor.Transparency = pColor.A;
-                rgbColor.Red = (int)pColor.R;
-                rgbColor.Green = (int)pColor.G;
-                rgbColor.Blue = (int)pColor.B;
+                rgbColor.Red = pColor.R;
+                rgbColor.Green = pColor.G;
+                rgbColor.Blue = pColor.B;
             }
 
 

@@ -745,7 +745,7 @@ namespace LandMgr
                 }
                 else
                 {
-                    pLineSymbol.Width = (double)maxValue;
+                    pLineSymbol.Width = maxValue;
                     axesNumericUpDown.Value = axesNumericUpDown.Maximum;
                 }
                 this.pChartSymbol.Axes = pLineSymbol;

@@ -179,7 +179,7 @@ namespace LandMgr
                 bool bOK = true;
                 pRandomColorRamp.CreateRamp(out bOK);
                 // No Seed is set on this path, unlike the static overload below.
-                pColorRamp = pRandomColorRamp as IColorRamp;
+                pColorRamp = pRandomColorRamp;
             }
             else
             {
@@ -195,8 +195,8 @@ namespace LandMgr
                 pEndHsvColor.Hue = endHue;
                 pEndHsvColor.Saturation = endSaturation;
                 pEndHsvColor.Value = endValue;
-                pAlgorithmicColorRamp.FromColor = pStartHsvColor as IColor;
-                pAlgorithmicColorRamp.ToColor = pEndHsvColor as IColor;
+                pAlgorithmicColorRamp.FromColor = pStartHsvColor;
+                pAlgorithmicColorRamp.ToColor = pEndHsvColor;
                 pAlgorithmicColorRamp.Size = colorNumber;
                 // If none of the three algorithmic buttons is checked, Algorithm is not assigned
                 // and keeps whatever the ramp object starts with.
@@ -214,7 +214,7 @@ namespace LandMgr
                 }
                 bool bOK = false;
                 pAlgorithmicColorRamp.CreateRamp(out bOK);
-                pColorRamp = pAlgorithmicColorRamp as IColorRamp;
+                pColorRamp = pAlgorithmicColorRamp;
             }
 
             // The ramp is stored in the field before the preview is drawn. ColorRamp then returns
@@ -274,8 +274,8 @@ namespace LandMgr
                 pEndHsvColor.Hue = endHue;
                 pEndHsvColor.Saturation = endSaturation;
                 pEndHsvColor.Value = endValue;
-                pAlgorithmicColorRamp.FromColor = pStartHsvColor as IColor;
-                pAlgorithmicColorRamp.ToColor = pEndHsvColor as IColor;
+                pAlgorithmicColorRamp.FromColor = pStartHsvColor;
+                pAlgorithmicColorRamp.ToColor = pEndHsvColor;
                 pAlgorithmicColorRamp.Size = colorNumber;
                 if (algorithmicType == 1)
                 {
@@ -291,7 +291,7 @@ namespace LandMgr
                 }
                 bool bOK = false;
                 pAlgorithmicColorRamp.CreateRamp(out bOK);
-                pColorRampTemp = pAlgorithmicColorRamp as IColorRamp;
+                pColorRampTemp = pAlgorithmicColorRamp;
             }
 
             IGradientFillSymbol pGradientFillSymbol = new GradientFillSymbolClass();

@@ -204,8 +204,8 @@ namespace LandMgr
             // axesColorButton
             // 
             this.axesColorButton.Color = System.Drawing.Color.White;
-            this.axesColorButton.ColorButtonStyle = default(RenderLib.EnumColorButtonStyle);
-            this.axesColorButton.ColorPanelStyle = default(RenderLib.EnumColorPanelStyle);
+            this.axesColorButton.ColorButtonStyle = RenderLib.EnumColorButtonStyle.Normal;
+            this.axesColorButton.ColorPanelStyle = RenderLib.EnumColorPanelStyle.Normal;
             this.axesColorButton.Enabled = false;
             this.axesColorButton.Location = new System.Drawing.Point(17, 49);
             this.axesColorButton.Name = "axesColorButton";

@@ -628,8 +628,7 @@ namespace LandMgr
             #endregion
 
             SymbolToImage pToImg = new SymbolToImage();
-            Bitmap img = pToImg.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
-            return img;
+            return pToImg.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
 
         }
         #endregion

@@ -232,9 +232,7 @@ namespace LandMgr
             SymbolToImage pSTI = new SymbolToImage();
             // The bitmap is sized to the requested width and height, which is the preview box size
             // (200 by 20) when called from the Create button.
-            Bitmap bmp = pSTI.SymbolToBitmap(pGradientFillSymbol as ISymbol, 0, width, height);
-
-            return bmp;
+            return pSTI.SymbolToBitmap(pGradientFillSymbol as ISymbol, 0, width, height);
         }
 
         /// <summary>

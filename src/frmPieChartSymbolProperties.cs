@@ -72,9 +72,8 @@ namespace LandMgr
             {
                 pChartSymbol.set_Value(i, 100);
             }
-            RenderLib.SymbolToImage s2i = new RenderLib.SymbolToImage();
-            Bitmap bmp = s2i.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
-            return bmp;
+            RenderLib.SymbolToImage pSymbolToImage = new RenderLib.SymbolToImage();
+            return pSymbolToImage.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
         }
 
         private void ThicknessTrackBar_Scroll(object sender, EventArgs e)

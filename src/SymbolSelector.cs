@@ -236,7 +236,7 @@ namespace LandMgr
             }
         }
 
-        private void SetPreViewPic(object pItem, int x, int y)
+        private void SetPreViewPic(object pItem, int width, int height)
         {
             Image oldImage = previewPictureBox.Image;
             SymbolToImage PicMgr = new SymbolToImage();
@@ -250,14 +250,14 @@ namespace LandMgr
                 string preText = pTextSymbol.Text;
                 pTextSymbol.HorizontalAlignment = esriTextHorizontalAlignment.esriTHACenter;
                 // The picture is drawn at the preview box's full width and height.
-                Bitmap bitmap = PicMgr.SymbolToBitmap(pTextSymbol as ISymbol, 0, x, y);
+                Bitmap bitmap = PicMgr.SymbolToBitmap(pTextSymbol as ISymbol, 0, width, height);
                 previewPictureBox.Image = bitmap;
                 pTextSymbol.HorizontalAlignment = horizontalAlignment;
                 pTextSymbol.Text = preText;
             }
             else
             {
-                Bitmap bitmap = PicMgr.SymbolToBitmap(pItem as ISymbol, 0, x, y);
+                Bitmap bitmap = PicMgr.SymbolToBitmap(pItem as ISymbol, 0, width, height);
                 previewPictureBox.Image = bitmap;
             }
             if (oldImage != null)

@@ -417,9 +417,9 @@ namespace LandMgr
         /// All current control values are written together, not only the one that changed. Text
         /// symbols fall through to the return and are handled by UpdateTextSymbolAfterValueChanged.
         /// </summary>
-        private void UpdateSymbolAfterValueChanged(esriSymbologyStyleClass pSymbologyStyleClass)
+        private void UpdateSymbolAfterValueChanged(esriSymbologyStyleClass pStyleClass)
         {
-            if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassFillSymbols)
+            if (pStyleClass == esriSymbologyStyleClass.esriStyleClassFillSymbols)
             {
                 ILineSymbol pLineSymbol = (pStyleGalleryItem.Item as IFillSymbol).Outline;
                 pLineSymbol.Width = Convert.ToDouble(sizeNumericUpDown.Value);
@@ -427,13 +427,13 @@ namespace LandMgr
                 (pStyleGalleryItem.Item as IFillSymbol).Outline = pLineSymbol;
                 (pStyleGalleryItem.Item as IFillSymbol).Color = ChangeColorToEsriColor(colorButton.Color);
             }
-            else if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassLineSymbols)
+            else if (pStyleClass == esriSymbologyStyleClass.esriStyleClassLineSymbols)
             {
                 ILineSymbol pLineSymbol = pStyleGalleryItem.Item as ILineSymbol;
                 pLineSymbol.Color = ChangeColorToEsriColor(colorButton.Color);
                 pLineSymbol.Width = Convert.ToDouble(sizeNumericUpDown.Value);
             }
-            else if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassMarkerSymbols)
+            else if (pStyleClass == esriSymbologyStyleClass.esriStyleClassMarkerSymbols)
             {
                 IMarkerSymbol pMarkerSymbol = pStyleGalleryItem.Item as IMarkerSymbol;
                 pMarkerSymbol.Color = ChangeColorToEsriColor(colorButton.Color);

@@ -187,11 +187,9 @@ namespace LandMgr
 		{
 			System.Drawing.Text.InstalledFontCollection insFonts = new System.Drawing.Text.InstalledFontCollection();
 			System.Drawing.FontFamily[] fontFamilies = insFonts.Families;
-			int Amount = fontFamilies.Length;
-			for (int iLoop = 0; iLoop < Amount; iLoop++)
+			for (int iLoop = 0; iLoop < fontFamilies.Length; iLoop++)
 			{
-				string fontName = fontFamilies[iLoop].Name;
-				pComboBox.Items.Add(fontName);
+				pComboBox.Items.Add(fontFamilies[iLoop].Name);
 			}
 			// "宋体" is the preferred default font. If it is not installed, the first installed
 			// family is used.
@@ -299,8 +297,7 @@ namespace LandMgr
 			pFont.Size = fontSize;
 			pTextSymbol.Font = pFont;
 			pTextSymbol.Text = textSymbolText;
-			ESRI.ArcGIS.Display.IColor pEsriColor = ChangeVsColorToEsriColor(pColor);
-			pTextSymbol.Color = pEsriColor;
+			pTextSymbol.Color = ChangeVsColorToEsriColor(pColor);
 			return pTextSymbol;
 		}
 
@@ -328,8 +325,7 @@ namespace LandMgr
 			pFont.Size = fontSize;
 			pTextSymbol.Font = pFont;
 			pTextSymbol.Text = textSymbolText;
-			ESRI.ArcGIS.Display.IColor pEsriColor = ChangeVsColorToEsriColor(pColor);
-			pTextSymbol.Color = pEsriColor;
+			pTextSymbol.Color = ChangeVsColorToEsriColor(pColor);
 		}
 		
 		/// <summary>

@@ -250,15 +250,13 @@ namespace LandMgr
                 string preText = pTextSymbol.Text;
                 pTextSymbol.HorizontalAlignment = esriTextHorizontalAlignment.esriTHACenter;
                 // The picture is drawn at the preview box's full width and height.
-                Bitmap bitmap = PicMgr.SymbolToBitmap(pTextSymbol as ISymbol, 0, width, height);
-                previewPictureBox.Image = bitmap;
+                previewPictureBox.Image = PicMgr.SymbolToBitmap(pTextSymbol as ISymbol, 0, width, height);
                 pTextSymbol.HorizontalAlignment = horizontalAlignment;
                 pTextSymbol.Text = preText;
             }
             else
             {
-                Bitmap bitmap = PicMgr.SymbolToBitmap(pItem as ISymbol, 0, width, height);
-                previewPictureBox.Image = bitmap;
+                previewPictureBox.Image = PicMgr.SymbolToBitmap(pItem as ISymbol, 0, width, height);
             }
             if (oldImage != null)
             {
@@ -303,10 +301,9 @@ namespace LandMgr
                     outLineColorButton.Color = Color.FromArgb(rgb.Red, rgb.Green, rgb.Blue);
                 }
 
-                decimal outlineWith = System.Convert.ToDecimal(pFillSymbol.Outline.Width);
                 // The value is taken as is. A width outside the control's Minimum to Maximum range
                 // makes NumericUpDown throw.
-                sizeNumericUpDown.Value = outlineWith;
+                sizeNumericUpDown.Value = System.Convert.ToDecimal(pFillSymbol.Outline.Width);
 
                 // The fill colour may be missing altogether. In that case the button keeps
                 // whatever colour it showed before.
@@ -339,8 +336,7 @@ namespace LandMgr
 
                         colorButton.Color = Color.FromArgb(rgb.Red, rgb.Green, rgb.Blue);
                     }
-                    decimal linewith = System.Convert.ToDecimal(pLineSymbol.Width);
-                    sizeNumericUpDown.Value = linewith;
+                    sizeNumericUpDown.Value = System.Convert.ToDecimal(pLineSymbol.Width);
                 }
                 else
                 {
@@ -356,11 +352,9 @@ namespace LandMgr
                             rgb.RGB = pMarkerSymbol.Color.RGB;
                             colorButton.Color = Color.FromArgb(rgb.Red, rgb.Green, rgb.Blue);
                         }
-                        decimal angle = System.Convert.ToDecimal(pMarkerSymbol.Angle);
                         // The angle control allows -360 to 360.
-                        angleNumericUpDown.Value = angle;
-                        decimal size = System.Convert.ToDecimal(pMarkerSymbol.Size);
-                        sizeNumericUpDown.Value = size;
+                        angleNumericUpDown.Value = System.Convert.ToDecimal(pMarkerSymbol.Angle);
+                        sizeNumericUpDown.Value = System.Convert.ToDecimal(pMarkerSymbol.Size);
                     }
                     else
                     {

@@ -736,11 +736,10 @@ namespace LandMgr
                 int maxValue = Convert.ToInt32(axesNumericUpDown.Maximum);
                 if (pLineSymbol.Width <= maxValue)
                 {
-                     decimal newWidth= Convert.ToDecimal( pLineSymbol.Width);
                      // Setting the box value also runs axesNumericUpDown_ValueChanged, which
                      // writes the width into the current Axes. That runs before the chosen line
                      // replaces Axes below.
-                     axesNumericUpDown.Value = newWidth;
+                     axesNumericUpDown.Value = Convert.ToDecimal( pLineSymbol.Width);
                 }
                 else
                 {

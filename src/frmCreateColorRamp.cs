@@ -395,8 +395,7 @@ namespace LandMgr
         {
             startSPictureBox.Image = CreateSImage(startSPictureBox.Width, startSPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
             startVPictureBox.Image = CreateVImage(startVPictureBox.Width, startVPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            this.startPictureBox.BackColor = tempColor;
+            this.startPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -406,8 +405,7 @@ namespace LandMgr
         private void startSNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             startVPictureBox.Image = CreateVImage(startVPictureBox.Width, startVPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            this.startPictureBox.BackColor = tempColor;
+            this.startPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -417,8 +415,7 @@ namespace LandMgr
         private void startVNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             startSPictureBox.Image = CreateSImage(startSPictureBox.Width, startSPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            this.startPictureBox.BackColor = tempColor;
+            this.startPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -429,22 +426,19 @@ namespace LandMgr
         {
             endSPictureBox.Image = CreateSImage(endSPictureBox.Width, endSPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
             endVPictureBox.Image = CreateVImage(endVPictureBox.Width, endVPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            this.endPictureBox.BackColor = tempColor;
+            this.endPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
         }
 
         private void endSNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             endVPictureBox.Image = CreateVImage(endVPictureBox.Width, endVPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            this.endPictureBox.BackColor = tempColor;
+            this.endPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
         }
 
         private void endVNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             endSPictureBox.Image = CreateSImage(endSPictureBox.Width, endSPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            this.endPictureBox.BackColor = tempColor;
+            this.endPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -459,8 +453,7 @@ namespace LandMgr
             pHsvColor.Value = value;
             IRgbColor pRgbColor = new RgbColorClass();
             pRgbColor.RGB = pHsvColor.RGB;
-            Color tempColor = Color.FromArgb(pRgbColor.Red, pRgbColor.Green, pRgbColor.Blue);
-            return tempColor;
+            return Color.FromArgb(pRgbColor.Red, pRgbColor.Green, pRgbColor.Blue);
         }
 
         private void OKButton_Click(object sender, EventArgs e)

@@ -69,8 +69,7 @@ namespace LandMgr
             }
             else
             {
-                decimal dValue = Convert.ToDecimal(pLineSymbol.Width);
-                outlineNumericUpDown.Value = dValue;
+                outlineNumericUpDown.Value = Convert.ToDecimal(pLineSymbol.Width);
             }
             int iWidthMax = Convert.ToInt32(widthNumericUpDown.Maximum);
             if (pChartSymbol.Width > iWidthMax)
@@ -168,8 +167,7 @@ namespace LandMgr
                 }
                 else
                 {
-                    decimal dValue = Convert.ToDecimal(pSelectedLineSymbol.Width);
-                    outlineNumericUpDown.Value = dValue;
+                    outlineNumericUpDown.Value = Convert.ToDecimal(pSelectedLineSymbol.Width);
                 }
                 pChartSymbol.Outline = pSelectedLineSymbol;
                 if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();

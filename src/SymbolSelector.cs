@@ -236,7 +236,7 @@ namespace LandMgr
             }
         }
 
-        private void SetPreViewPic(object pItem, int x, int y)
+        private void SetPreViewPic(object pItem, int width, int height)
         {
             Image oldImage = previewPictureBox.Image;
             SymbolToImage PicMgr = new SymbolToImage();
@@ -250,15 +250,13 @@ namespace LandMgr
                 string preText = pTextSymbol.Text;
                 pTextSymbol.HorizontalAlignment = esriTextHorizontalAlignment.esriTHACenter;
                 // The picture is drawn at the preview box's full width and height.
-                Bitmap bitmap = PicMgr.SymbolToBitmap(pTextSymbol as ISymbol, 0, x, y);
-                previewPictureBox.Image = bitmap;
+                previewPictureBox.Image = PicMgr.SymbolToBitmap(pTextSymbol as ISymbol, 0, width, height);
                 pTextSymbol.HorizontalAlignment = horizontalAlignment;
                 pTextSymbol.Text = preText;
             }
             else
             {
-                Bitmap bitmap = PicMgr.SymbolToBitmap(pItem as ISymbol, 0, x, y);
-                previewPictureBox.Image = bitmap;
+                previewPictureBox.Image = PicMgr.SymbolToBitmap(pItem as ISymbol, 0, width, height);
             }
             if (oldImage != null)
             {
@@ -303,10 +301,9 @@ namespace LandMgr
                     outLineColorButton.Color = Color.FromArgb(rgb.Red, rgb.Green, rgb.Blue);
                 }
 
-                decimal outlineWith = System.Convert.ToDecimal(pFillSymbol.Outline.Width);
                 // The value is taken as is. A width outside the control's Minimum to Maximum range
                 // makes NumericUpDown throw.
-                sizeNumericUpDown.Value = outlineWith;
+                sizeNumericUpDown.Value = System.Convert.ToDecimal(pFillSymbol.Outline.Width);
 
                 // The fill colour may be missing altogether. In that case the button keeps
                 // whatever colour it showed before.
@@ -339,8 +336,7 @@ namespace LandMgr
 
                         colorButton.Color = Color.FromArgb(rgb.Red, rgb.Green, rgb.Blue);
                     }
-                    decimal linewith = System.Convert.ToDecimal(pLineSymbol.Width);
-                    sizeNumericUpDown.Value = linewith;
+                    sizeNumericUpDown.Value = System.Convert.ToDecimal(pLineSymbol.Width);
                 }
                 else
                 {
@@ -356,11 +352,9 @@ namespace LandMgr
                             rgb.RGB = pMarkerSymbol.Color.RGB;
                             colorButton.Color = Color.FromArgb(rgb.Red, rgb.Green, rgb.Blue);
                         }
-                        decimal angle = System.Convert.ToDecimal(pMarkerSymbol.Angle);
                         // The angle control allows -360 to 360.
-                        angleNumericUpDown.Value = angle;
-                        decimal size = System.Convert.ToDecimal(pMarkerSymbol.Size);
-                        sizeNumericUpDown.Value = size;
+                        angleNumericUpDown.Value = System.Convert.ToDecimal(pMarkerSymbol.Angle);
+                        sizeNumericUpDown.Value = System.Convert.ToDecimal(pMarkerSymbol.Size);
                     }
                     else
                     {
@@ -417,30 +411,26 @@ namespace LandMgr
         /// All current control values are written together, not only the one that changed. Text
         /// symbols fall through to the return and are handled by UpdateTextSymbolAfterValueChanged.
         /// </summary>
-        private void UpdateSymbolAfterValueChanged(esriSymbologyStyleClass pSymbologyStyleClass)
+        private void UpdateSymbolAfterValueChanged(esriSymbologyStyleClass pStyleClass)
         {
-            if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassFillSymbols)
+            if (pStyleClass == esriSymbologyStyleClass.esriStyleClassFillSymbols)
             {
-                ILineSymbol pLineSymbol = (pStyleGalleryItem.Item as IFillSymbol).Outline as ILineSymbol;
+                ILineSymbol pLineSymbol = (pStyleGalleryItem.Item as IFillSymbol).Outline;
                 pLineSymbol.Width = Convert.ToDouble(sizeNumericUpDown.Value);
-                IRgbColor pColor = ChangeColorToEsriColor(outLineColorButton.Color) as IRgbColor;
-                pLineSymbol.Color = pColor;
+                pLineSymbol.Color = ChangeColorToEsriColor(outLineColorButton.Color);
                 (pStyleGalleryItem.Item as IFillSymbol).Outline = pLineSymbol;
-                IRgbColor prgbColor = ChangeColorToEsriColor(colorButton.Color) as IRgbColor;
-                (pStyleGalleryItem.Item as IFillSymbol).Color = prgbColor;
+                (pStyleGalleryItem.Item as IFillSymbol).Color = ChangeColorToEsriColor(colorButton.Color);
             }
-            else if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassLineSymbols)
+            else if (pStyleClass == esriSymbologyStyleClass.esriStyleClassLineSymbols)
             {
                 ILineSymbol pLineSymbol = pStyleGalleryItem.Item as ILineSymbol;
-                IRgbColor pColor = ChangeColorToEsriColor(colorButton.Color) as IRgbColor;
-                pLineSymbol.Color = pColor;
+                pLineSymbol.Color = ChangeColorToEsriColor(colorButton.Color);
                 pLineSymbol.Width = Convert.ToDouble(sizeNumericUpDown.Value);
             }
-            else if (pSymbologyStyleClass == esriSymbologyStyleClass.esriStyleClassMarkerSymbols)
+            else if (pStyleClass == esriSymbologyStyleClass.esriStyleClassMarkerSymbols)
             {
                 IMarkerSymbol pMarkerSymbol = pStyleGalleryItem.Item as IMarkerSymbol;
-                IRgbColor pColor = ChangeColorToEsriColor(colorButton.Color) as IRgbColor;
-                pMarkerSymbol.Color = pColor;
+                pMarkerSymbol.Color = ChangeColorToEsriColor(colorButton.Color);
                 pMarkerSymbol.Angle = Convert.ToDouble(angleNumericUpDown.Value);
                 pMarkerSymbol.Size = Convert.ToDouble(sizeNumericUpDown.Value);
             }
@@ -450,7 +440,7 @@ namespace LandMgr
 
         private IRgbColor ChangeColorToEsriColor(System.Drawing.Color pColor)
         {
-            IRgbColor rgbColor = new RgbColorClass() as IRgbColor;
+            IRgbColor rgbColor = new RgbColorClass();
 
             // Color.Empty stands for "no colour" and becomes a null ESRI colour. Other colours
             // keep their alpha as Transparency.
@@ -461,9 +451,9 @@ namespace LandMgr
             else
             {
                 rgbColor.Transparency = pColor.A;
-                rgbColor.Red = (int)pColor.R;
-                rgbColor.Green = (int)pColor.G;
-                rgbColor.Blue = (int)pColor.B;
+                rgbColor.Red = pColor.R;
+                rgbColor.Green = pColor.G;
+                rgbColor.Blue = pColor.B;
             }
 
 

@@ -204,8 +204,8 @@ namespace LandMgr
             // axesColorButton
             // 
             this.axesColorButton.Color = System.Drawing.Color.White;
-            this.axesColorButton.ColorButtonStyle = default(RenderLib.EnumColorButtonStyle);
-            this.axesColorButton.ColorPanelStyle = default(RenderLib.EnumColorPanelStyle);
+            this.axesColorButton.ColorButtonStyle = RenderLib.EnumColorButtonStyle.Normal;
+            this.axesColorButton.ColorPanelStyle = RenderLib.EnumColorPanelStyle.Normal;
             this.axesColorButton.Enabled = false;
             this.axesColorButton.Location = new System.Drawing.Point(17, 49);
             this.axesColorButton.Name = "axesColorButton";
@@ -628,8 +628,7 @@ namespace LandMgr
             #endregion
 
             SymbolToImage pToImg = new SymbolToImage();
-            Bitmap img = pToImg.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
-            return img;
+            return pToImg.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
 
         }
         #endregion
@@ -737,15 +736,14 @@ namespace LandMgr
                 int maxValue = Convert.ToInt32(axesNumericUpDown.Maximum);
                 if (pLineSymbol.Width <= maxValue)
                 {
-                     decimal newWidth= Convert.ToDecimal( pLineSymbol.Width);
                      // Setting the box value also runs axesNumericUpDown_ValueChanged, which
                      // writes the width into the current Axes. That runs before the chosen line
                      // replaces Axes below.
-                     axesNumericUpDown.Value = newWidth;
+                     axesNumericUpDown.Value = Convert.ToDecimal( pLineSymbol.Width);
                 }
                 else
                 {
-                    pLineSymbol.Width = (double)maxValue;
+                    pLineSymbol.Width = maxValue;
                     axesNumericUpDown.Value = axesNumericUpDown.Maximum;
                 }
                 this.pChartSymbol.Axes = pLineSymbol;

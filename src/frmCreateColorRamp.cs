@@ -44,7 +44,7 @@ namespace LandMgr
         private PictureBox endPictureBox;
         private RadioButton algorithmic2ColorRampRadioButton;
         private GroupBox colorGroupBox;
-        private NumericUpDown colorNumberumericUpDown;
+        private NumericUpDown colorNumberNumericUpDown;
         private Label label1;
         private GroupBox colorNumberGroupBox;
         private RadioButton algorithmic3ColorRampRadioButton;
@@ -92,7 +92,7 @@ namespace LandMgr
             int nEndHue = Convert.ToInt32(this.endHNumericUpDown.Value);
             int nEndSaturation = Convert.ToInt32(this.endSNumericUpDown.Value);
             int nEndValue = Convert.ToInt32(this.endVNumericUpDown.Value);
-            int nColorNumber = Convert.ToInt32(this.colorNumberumericUpDown.Value);
+            int nColorNumber = Convert.ToInt32(this.colorNumberNumericUpDown.Value);
             // The bitmap is kept in a field so that the Image property can return the same picture
             // shown in the preview.
             Bitmap oldBmp = this.bmp;
@@ -173,13 +173,13 @@ namespace LandMgr
                 pRandomColorRamp.EndHue = endHue;
                 pRandomColorRamp.MaxSaturation = Math.Max(startSaturation, endSaturation);
                 pRandomColorRamp.MaxValue = Math.Max(startValue, endValue);
-                // The size comes from colorNumberumericUpDown, whose designer minimum is 3, so the
+                // The size comes from colorNumberNumericUpDown, whose designer minimum is 3, so the
                 // dialog never asks for fewer than three colours.
                 pRandomColorRamp.Size = colorNumber;
                 bool bOK = true;
                 pRandomColorRamp.CreateRamp(out bOK);
                 // No Seed is set on this path, unlike the static overload below.
-                pColorRamp = pRandomColorRamp as IColorRamp;
+                pColorRamp = pRandomColorRamp;
             }
             else
             {
@@ -195,8 +195,8 @@ namespace LandMgr
                 pEndHsvColor.Hue = endHue;
                 pEndHsvColor.Saturation = endSaturation;
                 pEndHsvColor.Value = endValue;
-                pAlgorithmicColorRamp.FromColor = pStartHsvColor as IColor;
-                pAlgorithmicColorRamp.ToColor = pEndHsvColor as IColor;
+                pAlgorithmicColorRamp.FromColor = pStartHsvColor;
+                pAlgorithmicColorRamp.ToColor = pEndHsvColor;
                 pAlgorithmicColorRamp.Size = colorNumber;
                 // If none of the three algorithmic buttons is checked, Algorithm is not assigned
                 // and keeps whatever the ramp object starts with.
@@ -214,7 +214,7 @@ namespace LandMgr
                 }
                 bool bOK = false;
                 pAlgorithmicColorRamp.CreateRamp(out bOK);
-                pColorRamp = pAlgorithmicColorRamp as IColorRamp;
+                pColorRamp = pAlgorithmicColorRamp;
             }
 
             // The ramp is stored in the field before the preview is drawn. ColorRamp then returns
@@ -232,9 +232,7 @@ namespace LandMgr
             SymbolToImage pSTI = new SymbolToImage();
             // The bitmap is sized to the requested width and height, which is the preview box size
             // (200 by 20) when called from the Create button.
-            Bitmap bmp = pSTI.SymbolToBitmap(pGradientFillSymbol as ISymbol, 0, width, height);
-
-            return bmp;
+            return pSTI.SymbolToBitmap(pGradientFillSymbol as ISymbol, 0, width, height);
         }
 
         /// <summary>
@@ -274,8 +272,8 @@ namespace LandMgr
                 pEndHsvColor.Hue = endHue;
                 pEndHsvColor.Saturation = endSaturation;
                 pEndHsvColor.Value = endValue;
-                pAlgorithmicColorRamp.FromColor = pStartHsvColor as IColor;
-                pAlgorithmicColorRamp.ToColor = pEndHsvColor as IColor;
+                pAlgorithmicColorRamp.FromColor = pStartHsvColor;
+                pAlgorithmicColorRamp.ToColor = pEndHsvColor;
                 pAlgorithmicColorRamp.Size = colorNumber;
                 if (algorithmicType == 1)
                 {
@@ -291,7 +289,7 @@ namespace LandMgr
                 }
                 bool bOK = false;
                 pAlgorithmicColorRamp.CreateRamp(out bOK);
-                pColorRampTemp = pAlgorithmicColorRamp as IColorRamp;
+                pColorRampTemp = pAlgorithmicColorRamp;
             }
 
             IGradientFillSymbol pGradientFillSymbol = new GradientFillSymbolClass();
@@ -397,8 +395,7 @@ namespace LandMgr
         {
             startSPictureBox.Image = CreateSImage(startSPictureBox.Width, startSPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
             startVPictureBox.Image = CreateVImage(startVPictureBox.Width, startVPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            this.startPictureBox.BackColor = tempColor;
+            this.startPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -408,8 +405,7 @@ namespace LandMgr
         private void startSNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             startVPictureBox.Image = CreateVImage(startVPictureBox.Width, startVPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            this.startPictureBox.BackColor = tempColor;
+            this.startPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -419,8 +415,7 @@ namespace LandMgr
         private void startVNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             startSPictureBox.Image = CreateSImage(startSPictureBox.Width, startSPictureBox.Height, Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
-            this.startPictureBox.BackColor = tempColor;
+            this.startPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(startHNumericUpDown.Value), Convert.ToInt32(startSNumericUpDown.Value), Convert.ToInt32(startVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -431,22 +426,19 @@ namespace LandMgr
         {
             endSPictureBox.Image = CreateSImage(endSPictureBox.Width, endSPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
             endVPictureBox.Image = CreateVImage(endVPictureBox.Width, endVPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            this.endPictureBox.BackColor = tempColor;
+            this.endPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
         }
 
         private void endSNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             endVPictureBox.Image = CreateVImage(endVPictureBox.Width, endVPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            this.endPictureBox.BackColor = tempColor;
+            this.endPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
         }
 
         private void endVNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             endSPictureBox.Image = CreateSImage(endSPictureBox.Width, endSPictureBox.Height, Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            Color tempColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
-            this.endPictureBox.BackColor = tempColor;
+            this.endPictureBox.BackColor = ChangeHsvToRGB(Convert.ToInt32(endHNumericUpDown.Value), Convert.ToInt32(endSNumericUpDown.Value), Convert.ToInt32(endVNumericUpDown.Value));
         }
 
         /// <summary>
@@ -461,8 +453,7 @@ namespace LandMgr
             pHsvColor.Value = value;
             IRgbColor pRgbColor = new RgbColorClass();
             pRgbColor.RGB = pHsvColor.RGB;
-            Color tempColor = Color.FromArgb(pRgbColor.Red, pRgbColor.Green, pRgbColor.Blue);
-            return tempColor;
+            return Color.FromArgb(pRgbColor.Red, pRgbColor.Green, pRgbColor.Blue);
         }
 
         private void OKButton_Click(object sender, EventArgs e)
@@ -517,7 +508,7 @@ namespace LandMgr
             this.endPictureBox = new PictureBox();
             this.algorithmic2ColorRampRadioButton = new RadioButton();
             this.colorGroupBox = new GroupBox();
-            this.colorNumberumericUpDown = new NumericUpDown();
+            this.colorNumberNumericUpDown = new NumericUpDown();
             this.label1 = new Label();
             this.colorNumberGroupBox = new GroupBox();
             this.algorithmic3ColorRampRadioButton = new RadioButton();
@@ -539,7 +530,7 @@ namespace LandMgr
             ((ISupportInitialize)(this.startPictureBox)).BeginInit();
             ((ISupportInitialize)(this.endPictureBox)).BeginInit();
             this.colorGroupBox.SuspendLayout();
-            ((ISupportInitialize)(this.colorNumberumericUpDown)).BeginInit();
+            ((ISupportInitialize)(this.colorNumberNumericUpDown)).BeginInit();
             this.colorNumberGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -859,14 +850,14 @@ namespace LandMgr
             this.colorGroupBox.TabStop = false;
             this.colorGroupBox.Text = "颜色预览";
             // 
-            // colorNumberumericUpDown
+            // colorNumberNumericUpDown
             // 
-            this.colorNumberumericUpDown.Location = new Point(190, 20);
-            this.colorNumberumericUpDown.Minimum = new decimal(new int[] { 3, 0, 0, 0 });
-            this.colorNumberumericUpDown.Name = "colorNumberumericUpDown";
-            this.colorNumberumericUpDown.Size = new Size(74, 21);
-            this.colorNumberumericUpDown.TabIndex = 19;
-            this.colorNumberumericUpDown.Value = new decimal(new int[] { 3, 0, 0, 0 });
+            this.colorNumberNumericUpDown.Location = new Point(190, 20);
+            this.colorNumberNumericUpDown.Minimum = new decimal(new int[] { 3, 0, 0, 0 });
+            this.colorNumberNumericUpDown.Name = "colorNumberNumericUpDown";
+            this.colorNumberNumericUpDown.Size = new Size(74, 21);
+            this.colorNumberNumericUpDown.TabIndex = 19;
+            this.colorNumberNumericUpDown.Value = new decimal(new int[] { 3, 0, 0, 0 });
             // 
             // label1
             // 
@@ -879,7 +870,7 @@ namespace LandMgr
             // 
             // colorNumberGroupBox
             // 
-            this.colorNumberGroupBox.Controls.Add(this.colorNumberumericUpDown);
+            this.colorNumberGroupBox.Controls.Add(this.colorNumberNumericUpDown);
             this.colorNumberGroupBox.Controls.Add(this.label1);
             this.colorNumberGroupBox.Location = new Point(12, 89);
             this.colorNumberGroupBox.Name = "colorNumberGroupBox";
@@ -943,7 +934,7 @@ namespace LandMgr
             ((ISupportInitialize)(this.endPictureBox)).EndInit();
             this.colorGroupBox.ResumeLayout(false);
             this.colorGroupBox.PerformLayout();
-            ((ISupportInitialize)(this.colorNumberumericUpDown)).EndInit();
+            ((ISupportInitialize)(this.colorNumberNumericUpDown)).EndInit();
             this.colorNumberGroupBox.ResumeLayout(false);
             this.colorNumberGroupBox.PerformLayout();
             this.ResumeLayout(false);

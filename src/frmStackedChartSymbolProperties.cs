@@ -69,8 +69,7 @@ namespace LandMgr
             }
             else
             {
-                decimal dValue = Convert.ToDecimal(pLineSymbol.Width);
-                outlineNumericUpDown.Value = dValue;
+                outlineNumericUpDown.Value = Convert.ToDecimal(pLineSymbol.Width);
             }
             int iWidthMax = Convert.ToInt32(widthNumericUpDown.Maximum);
             if (pChartSymbol.Width > iWidthMax)
@@ -117,9 +116,8 @@ namespace LandMgr
             {
                 pChartSymbol.set_Value(i, 100);
             }
-            RenderLib.SymbolToImage s2i = new RenderLib.SymbolToImage();
-            Bitmap bmp = s2i.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
-            return bmp;
+            RenderLib.SymbolToImage pSymbolToImage = new RenderLib.SymbolToImage();
+            return pSymbolToImage.SymbolToBitmap(pChartSymbol as ISymbol, 0, width, height);
         }
 
         private void ThicknessTrackBar_Scroll(object sender, EventArgs e)
@@ -169,8 +167,7 @@ namespace LandMgr
                 }
                 else
                 {
-                    decimal dValue = Convert.ToDecimal(pSelectedLineSymbol.Width);
-                    outlineNumericUpDown.Value = dValue;
+                    outlineNumericUpDown.Value = Convert.ToDecimal(pSelectedLineSymbol.Width);
                 }
                 pChartSymbol.Outline = pSelectedLineSymbol;
                 if (previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
